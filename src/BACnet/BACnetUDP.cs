@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using BACnetEnums;
+using static BACnet.BACnetEnums;
 
 namespace BACnet
 {
@@ -31,10 +31,6 @@ namespace BACnet
         /// </summary>
         private const int UDPPort = 0xBAC0;
 
-        private BACnetServiceRequest Request;
-        private BACnetServiceConfirm Confirm;
-        private BACnetServiceIndication Indication;
-        private BACnetServiceResponse Response;
         private TransactionStateMachine TSM;
 
         public event MessageReceivedHandler MessageReceived;

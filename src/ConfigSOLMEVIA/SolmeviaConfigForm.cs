@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BACnet;
-using BACnet.BACnetEnums;
+using static BACnet.BACnetEnums;
 
 namespace ConfigSOLMEVIA
 {
