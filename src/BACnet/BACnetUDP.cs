@@ -298,9 +298,9 @@ namespace BACnet
                         dev.Network = Convert.ToInt16(strs[5]);
                         dev.MACAddress = dev.SendDestination ? Convert.ToUInt32(strs[6]) : 0;
                         uint instance = (uint)Convert.ToInt32(strs[7]);
-                        // The range is inclusive; when devid2 is less than devid1 no device is
-                        // added.
-                        if ((instance >= devid1) && (instance <= devid2))
+                        // The range is inclusive; without a range (devid1 0, or devid2 less
+                        // than devid1) every device is added.
+                        if (!limitrange || ((instance >= devid1) && (instance <= devid2)))
                         {
                             dev.Instance = instance;
                             BACnetData.Devices.Add(dev);
