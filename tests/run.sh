@@ -2,11 +2,14 @@
 # Builds the program and its tests, runs them under Xvfb and ends with "N passed, N failed".
 set -u
 cd "$(dirname "$0")/.."
-dotnet build tests/ConfigSOLMEVIA.Tests/ConfigSOLMEVIA.Tests.csproj -v q -nologo || { echo "0 passed, 1 failed"; exit 1; }
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+dotnet build tests/ConfigSOLMEVIA.Tests/ConfigSOLMEVIA.Tests.csproj -v q -nologo -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+# The runner is started from the test output folder, so the program finds Init.txt and IAm.exe
+# there as it does beside its own exe.
 out=tests/ConfigSOLMEVIA.Tests/bin/Debug/net48
-MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/ConfigSOLMEVIA.Tests.dll" -noshadow -xml /tmp/xunit-results.xml | tee /tmp/xunit-output.txt
-rc=${PIPESTATUS[0]}
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out/"
+rm -f /tmp/xunit-results.xml
+(cd "$out" && MONO_IOMAP=all xvfb-run -a mono xunit.console.exe ConfigSOLMEVIA.Tests.dll -noshadow -xml /tmp/xunit-results.xml)
+rc=$?
 total=$(grep -o 'total="[0-9]*"' /tmp/xunit-results.xml | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' /tmp/xunit-results.xml | head -1 | grep -o '[0-9]*')
 errors=$(grep -o 'errors="[0-9]*"' /tmp/xunit-results.xml | head -1 | grep -o '[0-9]*')

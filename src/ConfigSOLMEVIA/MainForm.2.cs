@@ -666,7 +666,7 @@ namespace ConfigSOLMEVIA
 		// //////////////////////////////////////////////////////////////////////////
 		// ReadDeviceProperty
 		// //////////////////////////////////////////////////////////////////////////
-		public string ReadDeviceProperty( string name, int propid, int arrayidx, bool bypass )
+		public string ReadDeviceProperty( string name, int propid, int arrayidx, bool bypass = false )
 		{
 			StatusLabel.Text = "Reading Device Property " + name + " ...";
 

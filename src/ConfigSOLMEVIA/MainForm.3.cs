@@ -8,7 +8,6 @@
 #endregion
 
 using BACnet;
-using BACnet.Extended;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -22,6 +22,42 @@ namespace ConfigSOLMEVIA
         public int HexAddress = 0;
         public int MaxAddress = 32512;
 
+        /// <summary>
+        /// DeviceSelect values of the models whose analog inputs the panels know; CPNET_USB is a
+        /// device of unknown model.
+        /// </summary>
+        public static class USB_SelectDevice
+        {
+            public const int CPNET_USB = 0;
+            public const int CPNET_USB_LIGHTING = 2;
+            public const int CPNET_USB_CO2_DISPLAY = 3;
+            public const int CPNET_USB_CO2_NO_DISPLAY = 4;
+            public const int CPNET_USB_CO2_DUCT = 7;
+            public const int CPNET_USB_CO2_DUCT_NO_DISPLAY = 8;
+        }
+
+        public int DeviceSelect = -1;
+        public bool DeviceRTOS = false;
+        public bool DeviceUUID = false;
+        public MainForm Self = null;
+
+        public subDevice SubDevice;
+        public subAnalogInput SubAnalogInput;
+        public subAnalogOutput SubAnalogOutput;
+        public subAnalogValue SubAnalogValue;
+        public subBinaryInput SubBinaryInput;
+        public subBinaryOutput SubBinaryOutput;
+        public subBinaryValue SubBinaryValue;
+        public subNetworkVariable SubNetworkVariable;
+        public subProgram SubProgram;
+
+        private DataGridViewRow TempRow;
+        private DataGridViewCell TempCell;
+        private string InitFileName = "";
+        private int NetworkSelect = 0;
+        private byte[] Data;
+        private byte[] Diff;
+
         public void EnableGridColumn(DataGridViewColumn column, BACnet.BACnetEnums.BACNET_PROPERTY_ID propid)
         {
             foreach (Property p in BACnetData.ReadProperties)

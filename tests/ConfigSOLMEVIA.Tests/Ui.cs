@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ConfigSOLMEVIA.Tests
+{
+    /// <summary>
+    /// Reaches a form's designer fields and answers the modal dialogs and message boxes that the
+    /// program's handlers open, as a user would.
+    /// </summary>
+    static class Ui
+    {
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs answer on the next modal form that opens; a message box's text goes to Said.
+        /// </summary>
+        public static void WhenModal(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+                if (f == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null)
+                    Said = (string)text.GetValue(f);
+                answer(f);
+            };
+            timer.Start();
+        }
+
+        public static string Said = null;
+
+        /// <summary>
+        /// Answers the next message box with OK and keeps its text in Said.
+        /// </summary>
+        public static void ExpectMessage()
+        {
+            Said = null;
+            WhenModal(f => f.DialogResult = DialogResult.OK);
+        }
+
+        public static MainForm Start()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
