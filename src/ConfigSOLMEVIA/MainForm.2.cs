@@ -377,7 +377,7 @@ namespace ConfigSOLMEVIA
 
 					// Column 0 is skipped because it holds the instance number used to address the
 					// request.
-					if (i != 0) row.Cells[i].Value = "???";			// saves a Communication
+					if (prop.Column != 0) row.Cells[prop.Column].Value = "???";			// saves a Communication
 				}
 
 				BACnetData.ReadProperties.Clear();
