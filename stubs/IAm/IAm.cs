@@ -40,8 +40,6 @@ namespace IAmStub
             }
             lines.Sort((x, y) => Instance(x).CompareTo(Instance(y)));
             File.WriteAllLines("IAm.txt", lines.ToArray());      // replaced, empty when none answered
-            foreach (string l in lines)
-                Console.WriteLine(l);
             return rc;
         }
 

@@ -30,6 +30,7 @@ namespace ConfigSOLMEVIA.Tests
             BACnetData.AVObjectIDs = new List<uint>(); BACnetData.BIObjectIDs = new List<uint>();
             BACnetData.BOObjectIDs = new List<uint>(); BACnetData.BVObjectIDs = new List<uint>();
             BACnetData.NVObjectIDs = new List<uint>();
+            BACnetData.AICount = BACnetData.AOCount = BACnetData.BICount = BACnetData.NVCount = 0;
             typeof(BACnetUDP).GetField("LocalEP", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(udp, new IPEndPoint(IPAddress.Loopback, 47808));
             udp.NetworkStart();
@@ -158,7 +159,6 @@ namespace ConfigSOLMEVIA.Tests
             Assert.Equal(1, BACnetData.AOCount);
             Assert.Equal(2, BACnetData.AICount);
             Assert.NotEqual("", props[0].ToString());
-            BACnetData.AICount = BACnetData.AOCount = BACnetData.BICount = BACnetData.NVCount = 0;
         }
 
         [Fact]

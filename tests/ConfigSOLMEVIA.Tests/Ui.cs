@@ -21,14 +21,17 @@ namespace ConfigSOLMEVIA.Tests
         /// </summary>
         public static void WhenModal(Action<Form> answer)
         {
+            // a dialog open now is the one being answered, not the next
+            Form[] open = Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToArray();
             Timer timer = new Timer { Interval = 50 };
+            Pending.Add(timer);
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !open.Contains(x));
                 if (f == null)
                     return;
                 timer.Stop();
-                timer.Dispose();
+                Pending.Remove(timer);
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null)
                     Said = (string)text.GetValue(f);
@@ -39,6 +42,8 @@ namespace ConfigSOLMEVIA.Tests
 
         public static string Said = null;
 
+        private static readonly System.Collections.Generic.List<Timer> Pending = new System.Collections.Generic.List<Timer>();
+
         /// <summary>
         /// Answers the next message box with OK and keeps its text in Said.
         /// </summary>
@@ -48,8 +53,14 @@ namespace ConfigSOLMEVIA.Tests
             WhenModal(f => f.DialogResult = DialogResult.OK);
         }
 
+        /// <summary>
+        /// Opens the main window as Program does; answers left waiting by an earlier test are
+        /// dropped.
+        /// </summary>
         public static MainForm Start()
         {
+            Pending.ForEach(t => t.Stop());
+            Pending.Clear();
             MainForm form = new MainForm();
             form.Show();
             Application.DoEvents();

@@ -1,0 +1,282 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BACnet;
+using Xunit;
+
+namespace ConfigSOLMEVIA.Tests
+{
+    /// <summary>
+    /// The jobs over BACnet/IP against the stand-in devices that stubs/netns.sh brings up on
+    /// 10.47.208.0/24: 208011 (RTOS 2408), 208012 (1610 ST, whole object list) and 208013 (a
+    /// model the program does not know).
+    /// </summary>
+    public class UdpJobTests : IDisposable
+    {
+        private readonly MainForm form;
+
+        public UdpJobTests()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "Init.txt"));
+            form = Ui.Start();
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+            File.Delete(Path.Combine(Application.StartupPath, "Init.txt"));
+        }
+
+        private ListBox DeviceList => Ui.Get<ListBox>(form, "DeviceList");
+        private ListBox ObjectList => Ui.Get<ListBox>(form, "ObjectList");
+
+        private string[] Items(ListBox list) => list.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+
+        private void Search()
+        {
+            ComboBox combo = Ui.Get<ComboBox>(form, "PCNetworkCombo");
+            if (combo.Enabled)
+                combo.SelectedIndex = BACnetData.LocalNets.FindIndex(n => n.ToString() == "10.47.208.1");
+            Ui.Get<Button>(form, "CreateDeviceListBtn").PerformClick();
+        }
+
+        private void Verify(uint instance)
+        {
+            DeviceList.SelectedIndex = Items(DeviceList).ToList().IndexOf("0, " + instance);
+            Ui.Get<Button>(form, "VerifyDeviceIDBtn").PerformClick();
+        }
+
+        private void Show(string objects)
+        {
+            ObjectList.SelectedIndex = Items(ObjectList).ToList().FindIndex(s => s.StartsWith(objects));
+        }
+
+        private static void Raise(DataGridView grid, string handler, int row, int col)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
+        private static void ClickRow(DataGridView grid, int row)
+        {
+            Raise(grid, "OnCellClick", row, 0);
+        }
+
+        private static void Edit(DataGridView grid, int row, int col, Action<dlgProperty> answer)
+        {
+            Ui.WhenModal(f => answer((dlgProperty)f));
+            Raise(grid, "OnCellDoubleClick", row, col);
+        }
+
+        private static string Cell(DataGridView grid, int row, string col) => grid.Rows[row].Cells[col].Value.ToString();
+
+        /// <summary>
+        /// Edits one slot of the priority grid the way a user does, then writes the edited slots.
+        /// </summary>
+        private static void SetPriority(DataGridView grid, int slot, object value)
+        {
+            grid.Rows[slot].Cells[2].Value = false;
+            grid.CurrentCell = grid.Rows[slot].Cells[3];
+            grid.BeginEdit(false);
+            if (value is bool)
+            {
+                grid.EndEdit();
+                grid.CurrentCell.Value = value;
+            }
+            else
+            {
+                grid.EditingControl.Text = value.ToString();
+                grid.EndEdit();
+            }
+        }
+
+        [Fact]
+        public void SearchListsEachDeviceOnceWithinTheRange()
+        {
+            Search();
+            Assert.Equal(new[] { "0, 208011", "0, 208012", "0, 208013" }, Items(DeviceList));
+
+            // radios are locked after the first search, so a search asks first
+            Ui.WhenModal(f => f.DialogResult = DialogResult.OK);
+            Search();
+            Assert.Equal(3, DeviceList.Items.Count);
+
+            Ui.Get<CheckBox>(form, "DeviceIDRangeCheck").Checked = true;
+            Ui.Get<TextBox>(form, "DeviceIDBeginText").Text = "208012";
+            Ui.Get<TextBox>(form, "DeviceIDEndText").Text = "208012";
+            Ui.WhenModal(f => f.DialogResult = DialogResult.OK);
+            Search();
+            Assert.Equal(new[] { "0, 208012" }, Items(DeviceList));
+
+            Ui.Get<TextBox>(form, "DeviceIDBeginText").Text = "1";
+            Ui.Get<TextBox>(form, "DeviceIDEndText").Text = "10";
+            Ui.WhenModal(f => { f.DialogResult = DialogResult.OK; Ui.ExpectMessage(); });
+            Search();
+            Assert.Empty(DeviceList.Items);
+            Assert.Equal("No Devices found", Ui.Said);
+            Assert.False(Ui.Get<Button>(form, "VerifyDeviceIDBtn").Enabled);
+        }
+
+        [Fact]
+        public void VerifyReadsIdentityAndCountsObjectsOnEachPath()
+        {
+            Search();
+            Verify(208011);         // RTOS: counts from property 177 by index
+            Assert.Equal("DEV2408-AD64", form.SubDevice.ModelLabel.Text);
+            Assert.Equal("2408A0011", form.SubDevice.SerialNumberLabel.Text);
+            Assert.Equal(7, form.DeviceSelect);
+            Assert.True(form.DeviceRTOS);
+            Assert.Equal(new[] { "Device", "Analog Input (3)", "Analog Output (2)", "Analog Value (3)", "Binary Input (3)",
+                "Binary Output (2)", "Binary Value (3)", "Network Variable (2)", "Program" }, Items(ObjectList));
+
+            Verify(208012);         // the whole object list in one reply
+            Assert.Equal("Stand-in Controls", form.SubDevice.VendorLabel.Text);
+            Assert.Equal("3.1.0", form.SubDevice.VersionLabel.Text);
+            Assert.Equal(3, form.DeviceSelect);
+            Assert.False(form.DeviceRTOS);
+            Assert.Equal(new[] { "Device", "Analog Input (2)", "Analog Output (2)", "Analog Value (2)", "Binary Input (2)",
+                "Binary Output (2)", "Binary Value (2)", "Network Variable (2)", "Program" }, Items(ObjectList));
+            Assert.Equal("0", Cell(form.SubAnalogInput.AnalogInputGrid, 0, "ObjectID"));
+            Assert.False(form.SubAnalogInput.AnalogInputGrid.Rows[2].Visible);
+            Assert.True(form.SubDevice.MSTPParametersGroup.Enabled);
+
+            Verify(208013);         // unknown model: element by element, optional columns probed
+            Assert.Equal(0, form.DeviceSelect);
+            Assert.Equal(new[] { "Device", "Analog Input (2)", "Analog Output (1)", "Analog Value (2)", "Binary Input (2)",
+                "Binary Output (1)", "Binary Value (2)" }, Items(ObjectList));
+            Assert.True(form.SubAnalogInput.AnalogInputGrid.Columns["Description"].Visible);
+            Assert.False(form.SubAnalogInput.AnalogInputGrid.Columns["Minimum"].Visible);
+            Assert.False(form.SubBinaryInput.BinaryInputGrid.Columns["Description"].Visible);
+            Assert.False(form.SubDevice.MSTPParametersGroup.Enabled);
+            Show("Analog Input");
+            ClickRow(form.SubAnalogInput.AnalogInputGrid, 1);
+            Assert.Equal("AI 1 Input 2", Cell(form.SubAnalogInput.AnalogInputGrid, 1, "ObjectName"));
+        }
+
+        [Fact]
+        public void DevicePanelReadsAndWritesMSTPParametersAndDeviceID()
+        {
+            Search();
+            Verify(208012);
+            subDevice panel = form.SubDevice;
+            ComboBox baud = Ui.Get<ComboBox>(panel, "BaudRateCombo");
+            panel.ReadMSTPParamatersBtn.PerformClick();
+            Assert.Equal("MSTP Port 1", Ui.Get<Label>(panel, "NetworkPortLabel").Text);
+            Assert.Equal(3, baud.SelectedIndex);                // 38400
+            Assert.Equal("12", Ui.Get<TextBox>(panel, "MACAddressText").Text);
+            Assert.Equal("127", Ui.Get<TextBox>(panel, "MaxMasterText").Text);
+
+            baud.SelectedIndex = 2;
+            Ui.ExpectMessage();
+            panel.WriteBaudRateBtn.PerformClick();
+            Assert.Equal("Device must be reset for new Baud Rate to be used", Ui.Said);
+            Ui.Get<TextBox>(panel, "MACAddressText").Text = "21";
+            Ui.ExpectMessage();
+            panel.WriteMACAddressBtn.PerformClick();
+            Ui.Get<TextBox>(panel, "MaxMasterText").Text = "64";
+            panel.WriteMaxMasterBtn.PerformClick();
+            baud.SelectedIndex = 0;
+            panel.ReadMSTPParamatersBtn.PerformClick();
+            Assert.Equal(2, baud.SelectedIndex);
+            Assert.Equal("21", Ui.Get<TextBox>(panel, "MACAddressText").Text);
+            Assert.Equal("64", Ui.Get<TextBox>(panel, "MaxMasterText").Text);
+
+            // a new Device ID re-creates the list, which then shows it; then the old one is put back
+            panel.DeviceIDText.Text = "208099";
+            Ui.WhenModal(f => { f.DialogResult = DialogResult.OK; Ui.WhenModal(g => g.DialogResult = DialogResult.OK); });
+            Ui.Get<Button>(panel, "WriteDeviceIDBtn").PerformClick();
+            Assert.Equal(new[] { "0, 208011", "0, 208013", "0, 208099" }, Items(DeviceList));
+            Verify(208099);
+            panel.DeviceIDText.Text = "208012";
+            Ui.WhenModal(f => { f.DialogResult = DialogResult.OK; Ui.WhenModal(g => g.DialogResult = DialogResult.OK); });
+            Ui.Get<Button>(panel, "WriteDeviceIDBtn").PerformClick();
+            Assert.Contains("0, 208012", Items(DeviceList));
+        }
+
+        [Fact]
+        public void AnalogPanelsReadRowsAndWriteThroughTheDialog()
+        {
+            Search();
+            Verify(208012);
+            DataGridView ai = form.SubAnalogInput.AnalogInputGrid;
+            Show("Analog Input");
+            ClickRow(ai, 0);
+            Assert.Equal("AI 0 Input 1", Cell(ai, 0, "ObjectName"));
+            Assert.NotEqual("???", Cell(ai, 0, "PresentValue"));
+            Edit(ai, 0, 9, dlg => { dlg.UnitsCombo.SelectedIndex = 4; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("Volts", Cell(ai, 0, "Units"));
+            Edit(ai, 0, 10, dlg => { dlg.AITypeCombo.SelectedIndex = 2; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("NTC10K", Cell(ai, 0, "InputType"));
+            Edit(ai, 0, 4, dlg => { dlg.ValueText.Text = "-5"; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("-5", Cell(ai, 0, "Minimum"));
+
+            DataGridView ao = form.SubAnalogOutput.AnalogOutputGrid;
+            Show("Analog Output");
+            ClickRow(ao, 1);
+            Edit(ao, 1, 3, dlg => { SetPriority(dlg.AnalogPriorityGrid, 7, "33.5"); dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("33.5", Cell(ao, 1, "PresentValue"));
+            Edit(ao, 1, 8, dlg => { dlg.PowerOnCombo.SelectedIndex = 1; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("Initialize", Cell(ao, 1, "PowerOn"));
+
+            DataGridView av = form.SubAnalogValue.AnalogValueGrid;
+            Show("Analog Value");
+            ClickRow(av, 0);
+            Edit(av, 0, 2, dlg => { dlg.ObjectNameText.Text = "Zone setpoint"; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("Zone setpoint", Cell(av, 0, "Description"));
+        }
+
+        [Fact]
+        public void BinaryAndNetworkVariablePanelsWriteThroughTheDialog()
+        {
+            Search();
+            Verify(208011);
+            DataGridView bo = form.SubBinaryOutput.BinaryOutputGrid;
+            Show("Binary Output");
+            ClickRow(bo, 0);
+            Edit(bo, 0, 3, dlg => { SetPriority(dlg.BinaryPriorityGrid, 4, true); dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("1", Cell(bo, 0, "PresentValue"));
+            Edit(bo, 0, 5, dlg => { dlg.ActiveCheck.Checked = true; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("active", Cell(bo, 0, "Initialize"));
+
+            DataGridView nv = form.SubNetworkVariable.NetworkVarGrid;
+            Show("Network Variable");
+            ClickRow(nv, 1);
+            Edit(nv, 1, 3, dlg => { dlg.NVDeviceIDText.Text = "208012"; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("208012", Cell(nv, 1, "DeviceID"));
+            Edit(nv, 1, 4, dlg => { dlg.NVObjectTypeCombo.SelectedIndex = 2; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("Analog Val", Cell(nv, 1, "ObjectType"));
+            Edit(nv, 1, 5, dlg => { dlg.NVObjectInstanceText.Text = "1"; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("1", Cell(nv, 1, "ObjectInstance"));
+            Edit(nv, 1, 6, dlg => { dlg.PriorityUpDn.Value = 8; dlg.NullCheck.Checked = false; dlg.ValueText.Text = "5.5"; dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("5.5", Cell(nv, 1, "PresentValue"));
+        }
+
+        [Fact]
+        public void ErrorPaths()
+        {
+            Search();
+            Verify(208012);
+            // a wrong Device ID is refused before anything is written
+            form.SubDevice.DeviceIDText.Text = "abc";
+            Ui.ExpectMessage();
+            Ui.Get<Button>(form.SubDevice, "WriteDeviceIDBtn").PerformClick();
+            Assert.Equal("Device ID must a number > 0", Ui.Said);
+
+            // an error reply: the device lacks the property, so the read gives up after its retries
+            uint retries = BACnetData.PacketRetryCount;
+            Assert.Equal("", form.ReadDeviceProperty("Not There", 9999, -1));
+            Assert.Equal(retries + 3, BACnetData.PacketRetryCount);
+            Assert.StartsWith("Read Device Property Error (2)", form.StatusLabel.Text);
+
+            // a device that does not answer fails the Device ID check
+            BACnetData.Devices.Add(new Device { Instance = 208077, ServerEP = new System.Net.IPEndPoint(System.Net.IPAddress.Parse("10.47.208.77"), 47808) });
+            DeviceList.Items.Add("0, 208077");
+            Ui.ExpectMessage();
+            Verify(208077);
+            Assert.Equal("Device ID Error", Ui.Said);
+        }
+    }
+}
