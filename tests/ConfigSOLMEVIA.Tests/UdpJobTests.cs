@@ -53,24 +53,6 @@ namespace ConfigSOLMEVIA.Tests
             ObjectList.SelectedIndex = Items(ObjectList).ToList().FindIndex(s => s.StartsWith(objects));
         }
 
-        private static void Raise(DataGridView grid, string handler, int row, int col)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[col];
-            typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
-        }
-
-        private static void ClickRow(DataGridView grid, int row)
-        {
-            Raise(grid, "OnCellClick", row, 0);
-        }
-
-        private static void Edit(DataGridView grid, int row, int col, Action<dlgProperty> answer)
-        {
-            Ui.WhenModal(f => answer((dlgProperty)f));
-            Raise(grid, "OnCellDoubleClick", row, col);
-        }
-
         private static string Cell(DataGridView grid, int row, string col) => grid.Rows[row].Cells[col].Value.ToString();
 
         /// <summary>
@@ -152,7 +134,7 @@ namespace ConfigSOLMEVIA.Tests
             Assert.False(form.SubBinaryInput.BinaryInputGrid.Columns["Description"].Visible);
             Assert.False(form.SubDevice.MSTPParametersGroup.Enabled);
             Show("Analog Input");
-            ClickRow(form.SubAnalogInput.AnalogInputGrid, 1);
+            Ui.ClickRow(form.SubAnalogInput.AnalogInputGrid, 1);
             Assert.Equal("AI 1 Input 2", Cell(form.SubAnalogInput.AnalogInputGrid, 1, "ObjectName"));
         }
 
@@ -203,28 +185,28 @@ namespace ConfigSOLMEVIA.Tests
             Verify(208012);
             DataGridView ai = form.SubAnalogInput.AnalogInputGrid;
             Show("Analog Input");
-            ClickRow(ai, 0);
+            Ui.ClickRow(ai, 0);
             Assert.Equal("AI 0 Input 1", Cell(ai, 0, "ObjectName"));
             Assert.NotEqual("???", Cell(ai, 0, "PresentValue"));
-            Edit(ai, 0, 9, dlg => { dlg.UnitsCombo.SelectedIndex = 4; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(ai, 0, 9, dlg => { dlg.UnitsCombo.SelectedIndex = 4; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("Volts", Cell(ai, 0, "Units"));
-            Edit(ai, 0, 10, dlg => { dlg.AITypeCombo.SelectedIndex = 2; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(ai, 0, 10, dlg => { dlg.AITypeCombo.SelectedIndex = 2; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("NTC10K", Cell(ai, 0, "InputType"));
-            Edit(ai, 0, 4, dlg => { dlg.ValueText.Text = "-5"; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(ai, 0, 4, dlg => { dlg.ValueText.Text = "-5"; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("-5", Cell(ai, 0, "Minimum"));
 
             DataGridView ao = form.SubAnalogOutput.AnalogOutputGrid;
             Show("Analog Output");
-            ClickRow(ao, 1);
-            Edit(ao, 1, 3, dlg => { SetPriority(dlg.AnalogPriorityGrid, 7, "33.5"); dlg.WriteBtn.PerformClick(); });
+            Ui.ClickRow(ao, 1);
+            Ui.Edit(ao, 1, 3, dlg => { SetPriority(dlg.AnalogPriorityGrid, 7, "33.5"); dlg.WriteBtn.PerformClick(); });
             Assert.Equal("33.5", Cell(ao, 1, "PresentValue"));
-            Edit(ao, 1, 8, dlg => { dlg.PowerOnCombo.SelectedIndex = 1; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(ao, 1, 8, dlg => { dlg.PowerOnCombo.SelectedIndex = 1; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("Initialize", Cell(ao, 1, "PowerOn"));
 
             DataGridView av = form.SubAnalogValue.AnalogValueGrid;
             Show("Analog Value");
-            ClickRow(av, 0);
-            Edit(av, 0, 2, dlg => { dlg.ObjectNameText.Text = "Zone setpoint"; dlg.WriteBtn.PerformClick(); });
+            Ui.ClickRow(av, 0);
+            Ui.Edit(av, 0, 2, dlg => { dlg.ObjectNameText.Text = "Zone setpoint"; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("Zone setpoint", Cell(av, 0, "Description"));
         }
 
@@ -235,22 +217,22 @@ namespace ConfigSOLMEVIA.Tests
             Verify(208011);
             DataGridView bo = form.SubBinaryOutput.BinaryOutputGrid;
             Show("Binary Output");
-            ClickRow(bo, 0);
-            Edit(bo, 0, 3, dlg => { SetPriority(dlg.BinaryPriorityGrid, 4, true); dlg.WriteBtn.PerformClick(); });
+            Ui.ClickRow(bo, 0);
+            Ui.Edit(bo, 0, 3, dlg => { SetPriority(dlg.BinaryPriorityGrid, 4, true); dlg.WriteBtn.PerformClick(); });
             Assert.Equal("1", Cell(bo, 0, "PresentValue"));
-            Edit(bo, 0, 5, dlg => { dlg.ActiveCheck.Checked = true; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(bo, 0, 5, dlg => { dlg.ActiveCheck.Checked = true; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("active", Cell(bo, 0, "Initialize"));
 
             DataGridView nv = form.SubNetworkVariable.NetworkVarGrid;
             Show("Network Variable");
-            ClickRow(nv, 1);
-            Edit(nv, 1, 3, dlg => { dlg.NVDeviceIDText.Text = "208012"; dlg.WriteBtn.PerformClick(); });
+            Ui.ClickRow(nv, 1);
+            Ui.Edit(nv, 1, 3, dlg => { dlg.NVDeviceIDText.Text = "208012"; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("208012", Cell(nv, 1, "DeviceID"));
-            Edit(nv, 1, 4, dlg => { dlg.NVObjectTypeCombo.SelectedIndex = 2; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(nv, 1, 4, dlg => { dlg.NVObjectTypeCombo.SelectedIndex = 2; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("Analog Val", Cell(nv, 1, "ObjectType"));
-            Edit(nv, 1, 5, dlg => { dlg.NVObjectInstanceText.Text = "1"; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(nv, 1, 5, dlg => { dlg.NVObjectInstanceText.Text = "1"; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("1", Cell(nv, 1, "ObjectInstance"));
-            Edit(nv, 1, 6, dlg => { dlg.PriorityUpDn.Value = 8; dlg.NullCheck.Checked = false; dlg.ValueText.Text = "5.5"; dlg.WriteBtn.PerformClick(); });
+            Ui.Edit(nv, 1, 6, dlg => { dlg.PriorityUpDn.Value = 8; dlg.NullCheck.Checked = false; dlg.ValueText.Text = "5.5"; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("5.5", Cell(nv, 1, "PresentValue"));
         }
 

@@ -40,6 +40,24 @@ namespace ConfigSOLMEVIA.Tests
             timer.Start();
         }
 
+        public static void Raise(DataGridView grid, string handler, int row, int col)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[col];
+            typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
+        public static void ClickRow(DataGridView grid, int row)
+        {
+            Raise(grid, "OnCellClick", row, 0);
+        }
+
+        public static void Edit(DataGridView grid, int row, int col, Action<dlgProperty> answer)
+        {
+            Ui.WhenModal(f => answer((dlgProperty)f));
+            Raise(grid, "OnCellDoubleClick", row, col);
+        }
+
         public static string Said = null;
 
         private static readonly System.Collections.Generic.List<Timer> Pending = new System.Collections.Generic.List<Timer>();
