@@ -223,6 +223,17 @@ namespace ConfigSOLMEVIA.Tests
             Ui.Edit(bo, 0, 5, dlg => { dlg.ActiveCheck.Checked = true; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("active", Cell(bo, 0, "Initialize"));
 
+            DataGridView bi = form.SubBinaryInput.BinaryInputGrid;
+            Show("Binary Input");
+            Ui.ClickRow(bi, 2);
+            Assert.Equal("Contact 3", Cell(bi, 2, "Description"));
+
+            DataGridView bv = form.SubBinaryValue.BinaryValueGrid;
+            Show("Binary Value");
+            Ui.ClickRow(bv, 0);
+            Ui.Edit(bv, 0, 3, dlg => { SetPriority(dlg.BinaryPriorityGrid, 9, true); dlg.WriteBtn.PerformClick(); });
+            Assert.Equal("1", Cell(bv, 0, "PresentValue"));
+
             DataGridView nv = form.SubNetworkVariable.NetworkVarGrid;
             Show("Network Variable");
             Ui.ClickRow(nv, 1);
