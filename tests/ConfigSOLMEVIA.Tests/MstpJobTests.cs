@@ -106,10 +106,18 @@ namespace ConfigSOLMEVIA.Tests
     /// </summary>
     public class MstpFrameTests : IDisposable
     {
-        private readonly Process socat = Process.Start("socat", "pty,raw,echo=0,link=/dev/ttyBACT0 pty,raw,echo=0,link=/dev/ttyBACT1");
+        private readonly Process socat;
         private BACnetMSTP mstp;
         private FileStream line;
         private readonly List<byte[]> received = new List<byte[]>();
+
+        public MstpFrameTests()
+        {
+            // links a killed socat left behind would be taken for the new pair
+            File.Delete("/dev/ttyBACT0");
+            File.Delete("/dev/ttyBACT1");
+            socat = Process.Start("socat", "pty,raw,echo=0,link=/dev/ttyBACT0 pty,raw,echo=0,link=/dev/ttyBACT1");
+        }
 
         public void Dispose()
         {
