@@ -35,7 +35,10 @@ namespace BACnet
             return pos;
         }
 
-        private static uint SetUnsigned(byte[] buf, uint pos, int tagnum, bool context, uint value)
+        /// <summary>
+        /// An unsigned value in the fewest bytes under an application or context tag.
+        /// </summary>
+        internal static uint SetUnsigned(byte[] buf, uint pos, int tagnum, bool context, uint value)
         {
             uint len = (value < 0x100) ? 1u : (value < 0x10000) ? 2u : (value < 0x1000000) ? 3u : 4u;
             pos = SetTag(buf, pos, tagnum, context, len);
@@ -213,6 +216,14 @@ namespace BACnet
         }
 
         /// <summary>
+        /// A context tag tagnum that carries a value (not an opening or closing tag).
+        /// </summary>
+        private static bool IsValueTag(byte[] buf, int pos, int tagnum)
+        {
+            return (pos < buf.Length) && ((buf[pos] & 0xF8) == ((tagnum << 4) | 0x08)) && ((buf[pos] & 0x07) <= 4);
+        }
+
+        /// <summary>
         /// Reads one application-tagged value into p. A context-tagged value, which the code
         /// has no field for, is passed over.
         /// </summary>
@@ -376,7 +387,7 @@ namespace BACnet
                     pos += (int)lvt;                    // [0] object identifier
                     ParseTag(buf, ref pos, out context, out lvt);
                     pos += (int)lvt;                    // [1] property identifier
-                    if (IsTag(buf, pos, 2, 0) || IsTag(buf, pos, 2, 1) || IsTag(buf, pos, 2, 2) || IsTag(buf, pos, 2, 3) || IsTag(buf, pos, 2, 4))
+                    if (IsValueTag(buf, pos, 2))
                     {
                         ParseTag(buf, ref pos, out context, out lvt);
                         pos += (int)lvt;                // [2] array index
@@ -398,7 +409,7 @@ namespace BACnet
                             ParseTag(buf, ref pos, out context, out lvt);
                             var propid = (BACnetEnums.BACNET_PROPERTY_ID)DecodeUnsigned(buf, pos, lvt);
                             pos += (int)lvt;            // [2] property identifier
-                            if (IsTag(buf, pos, 3, 1) || IsTag(buf, pos, 3, 2) || IsTag(buf, pos, 3, 3) || IsTag(buf, pos, 3, 4))
+                            if (IsValueTag(buf, pos, 3))
                             {
                                 ParseTag(buf, ref pos, out context, out lvt);
                                 pos += (int)lvt;        // [3] array index

@@ -736,8 +736,8 @@ namespace BACnet.Datalink.MSTP
             sendbyte[pos++] = 0x08;             // Who-Is
             if (limitrange)
             {
-                pos = ContextUnsigned(sendbyte, pos, 0, devid1);    // [0] low limit
-                pos = ContextUnsigned(sendbyte, pos, 1, devid2);    // [1] high limit
+                pos = APDU.SetUnsigned(sendbyte, pos, 0, true, devid1);    // [0] low limit
+                pos = APDU.SetUnsigned(sendbyte, pos, 1, true, devid2);    // [1] high limit
             }
             List<Device> found = new List<Device>();
             Transfer(FrameDataNotExpectingReply, Broadcast, sendbyte, (int)pos, milliseconds, f =>
@@ -763,15 +763,6 @@ namespace BACnet.Datalink.MSTP
                 }
                 return false;                   // gather for the whole time
             }, out bool sent);
-        }
-
-        private static uint ContextUnsigned(byte[] buf, uint pos, int tagnum, uint value)
-        {
-            uint len = (value < 0x100) ? 1u : (value < 0x10000) ? 2u : (value < 0x1000000) ? 3u : 4u;
-            buf[pos++] = (byte)((uint)(tagnum << 4) | 0x08u | len);
-            for (int i = (int)len - 1; i >= 0; i--)
-                buf[pos++] = (byte)(value >> (8 * i));
-            return pos;
         }
 
         /// <summary>
