@@ -125,9 +125,11 @@ namespace ConfigSOLMEVIA
 
 		private int GetObjectInstance(DataGridView grid, DataGridViewRow row)
 		{
-			// Convert.ToInt32 needs the whole cell text to be a number; a cell already rewritten
-			// to "Analog Output 3 (Room)" form would throw here.
-			int oi = Convert.ToInt32( row.Cells[0].Value );
+			// Column 0 holds the instance alone, or a row label such as "Analog Output 3" or
+			// "Analog Output 3 (Room)" whose third word is the instance.
+			var words = row.Cells[0].Value.ToString().Split( ' ' );
+
+			int oi = Convert.ToInt32( words.Length >= 3 ? words[2] : words[0] );
 
 			return oi;
 		}

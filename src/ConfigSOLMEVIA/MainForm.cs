@@ -238,7 +238,7 @@ namespace ConfigSOLMEVIA
         /// "Analog Input 0".."Analog Input 8" for count 9; otherwise they run from 1. The row Tag
         /// always holds the 0-based index.
         /// </summary>
-        private void AddRows(DataGridView grid, string name, int count, int cols, bool zero)
+        public void AddRows(DataGridView grid, string name, int count, int cols, bool zero)
         {
             int i;
 

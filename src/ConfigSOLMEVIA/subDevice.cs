@@ -820,18 +820,40 @@ namespace ConfigSOLMEVIA
 
 		private void Sub1608Btn_Click( Object sender, System.EventArgs e )
 		{
+			BinaryObjectForm Sub1608 = new BinaryObjectForm();
+			Sub1608.Main = Main;
+			Main.AddRows( Sub1608.BinaryInput1608Grid, "Binary Input ", MainForm.BinaryInputCount, 2, true );
+			Main.AddRows( Sub1608.BinaryOutput1608Grid, "Binary Output ", MainForm.BinaryOutputCount, 4, true );
+			Main.AddRows( Sub1608.BinaryValueGrid, "Binary Value ", MainForm.BinaryValueCount, 2, true );
+			Sub1608.Show();
 		}
 		private void SubEM16Btn_Click( Object sender, System.EventArgs e )
 		{
 		}
 		private void Sub1610AD42Btn_Click( Object sender, System.EventArgs e )
 		{
+			SolmeviaConfigForm Sub1610 = new SolmeviaConfigForm();
+			Sub1610.Main = Main;
+			Main.AddRows( Sub1610.AnalogInputGrid, "Analog Input ", MainForm.AnalogInputCount, 9, true );
+			Main.AddRows( Sub1610.AnalogOutputGrid, "Analog Output ", MainForm.AnalogOutputCount, 9, true );
+			Main.AddRows( Sub1610.AnalogValueGrid, "Analog Value ", MainForm.AnalogValueCount, 4, true );
+			Main.AddRows( Sub1610.BinaryInputGrid, "Binary Input ", MainForm.BinaryInputCount, 2, true );
+			Main.AddRows( Sub1610.BinaryOutputGrid, "Binary Output ", MainForm.BinaryOutputCount, 4, true );
+			Main.AddRows( Sub1610.BinaryValueGrid, "Binary Value ", MainForm.BinaryValueCount, 2, true );
+			Main.AddRows( Sub1610.NetworkVarGrid, "Network Var ", MainForm.NetworkVariableCount, 5, true );
+			Sub1610.Show();
 		}
 		private void SubEM88Btn_Click( Object sender, System.EventArgs e )
 		{
+			subEM88 SubEM88 = new subEM88();
+			SubEM88.Main = Main;
+			Main.AddRows( SubEM88.BinaryInputEM88Grid, "Binary Input ", MainForm.BinaryInputCount, 2, true );
+			Main.AddRows( SubEM88.BinaryOutputEM88Grid, "Binary Output ", MainForm.BinaryOutputCount, 4, true );
+			SubEM88.Show();
 		}
 		private void Sub1610AD64Btn_Click( Object sender, System.EventArgs e )
 		{
+			Sub1610AD42Btn_Click( sender, e );
 		}
 		private void Sub2408AD64Btn_Click( Object sender, System.EventArgs e )
 		{

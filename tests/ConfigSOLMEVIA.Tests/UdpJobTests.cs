@@ -54,6 +54,17 @@ namespace ConfigSOLMEVIA.Tests
         }
 
         private static string Cell(DataGridView grid, int row, string col) => grid.Rows[row].Cells[col].Value.ToString();
+        private static string Cell(DataGridView grid, int row, int col) => grid.Rows[row].Cells[col].Value.ToString();
+
+        /// <summary>
+        /// Runs a model button's handler on the device panel (the buttons are hidden) and returns
+        /// the form it opened.
+        /// </summary>
+        private T Open<T>(string handler) where T : Form
+        {
+            typeof(subDevice).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.SubDevice, new object[] { null, EventArgs.Empty });
+            return Application.OpenForms.OfType<T>().Last();
+        }
 
         /// <summary>
         /// Edits one slot of the priority grid the way a user does, then writes the edited slots.
@@ -245,6 +256,96 @@ namespace ConfigSOLMEVIA.Tests
             Assert.Equal("1", Cell(nv, 1, "ObjectInstance"));
             Ui.Edit(nv, 1, 6, dlg => { dlg.PriorityUpDn.Value = 8; dlg.NullCheck.Checked = false; dlg.ValueText.Text = "5.5"; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("5.5", Cell(nv, 1, "PresentValue"));
+        }
+
+        [Fact]
+        public void Form1608ReadsAndWritesBinaryObjects()
+        {
+            Search();
+            Verify(208011);
+            using (BinaryObjectForm sub = Open<BinaryObjectForm>("Sub1608Btn_Click"))
+            {
+                DataGridView bi = sub.BinaryInput1608Grid;
+                Assert.Equal(3, bi.RowCount);
+                bi.CurrentCell = bi.Rows[1].Cells[0];
+                sub.BinaryInputAll1608Check.Checked = true;
+                sub.BinaryInputRead1608Btn.PerformClick();
+                Assert.Equal("BI 1 Contact 2", Cell(bi, 1, 1));
+                Assert.Equal("1", Cell(bi, 1, 2));
+
+                sub.SOLMEVIA1608TabControl.SelectedTab = sub.tabPage20;
+                DataGridView bo = sub.BinaryOutput1608Grid;
+                bo.CurrentCell = bo.Rows[1].Cells[0];
+                sub.BOProperty1608Combo.SelectedIndex = 1;
+                sub.BinaryOutputPriority1608UpDn.Value = 8;
+                sub.BinaryOutputActive1608Check.Checked = true;
+                sub.BinaryOutputWrite1608Btn.PerformClick();
+                Assert.Equal("1", Cell(bo, 1, 2));
+                sub.BOProperty1608Combo.SelectedIndex = 2;
+                sub.PowerOnBO1608Combo.SelectedIndex = 1;
+                sub.BinaryOutputWrite1608Btn.PerformClick();
+                Assert.Equal("Initialize", Cell(bo, 1, 3));
+
+                sub.SOLMEVIA1608TabControl.SelectedIndex = 2;
+                DataGridView bv = sub.BinaryValueGrid;
+                bv.CurrentCell = bv.Rows[2].Cells[0];
+                sub.BVPropertyCombo.SelectedIndex = 1;
+                sub.BinaryValueActiveCheck.Checked = true;
+                sub.BinaryValueWriteBtn.PerformClick();
+                Assert.Equal("1", Cell(bv, 2, 2));
+            }
+        }
+
+        [Fact]
+        public void FormEM88ReadsAndWritesBinaryObjects()
+        {
+            Search();
+            Verify(208013);
+            using (subEM88 sub = Open<subEM88>("SubEM88Btn_Click"))
+            {
+                DataGridView bi = sub.BinaryInputEM88Grid;
+                bi.CurrentCell = bi.Rows[1].Cells[0];
+                sub.BIPropertyEM88Combo.SelectedIndex = 0;
+                sub.BinaryInputReadEM88Btn.PerformClick();
+                Assert.Equal("BI 1 Contact 2", Cell(bi, 1, 1));
+
+                sub.PCCEM88TabControl.SelectedIndex = 1;
+                DataGridView bo = sub.BinaryOutputEM88Grid;
+                bo.CurrentCell = bo.Rows[0].Cells[0];
+                sub.BOPropertyEM88Combo.SelectedIndex = 3;
+                sub.InitializeBOEM88Check.Checked = true;
+                sub.BinaryOutputWriteEM88Btn.PerformClick();
+                Assert.Equal("active", Cell(bo, 0, 4));
+                sub.BOPropertyEM88Combo.SelectedIndex = 1;
+                sub.BinaryOutputPriorityEM88UpDn.Value = 3;
+                sub.BinaryOutputActiveEM88Check.Checked = true;
+                sub.BinaryOutputWriteEM88Btn.PerformClick();
+                Assert.Equal("1", Cell(bo, 0, 2));
+            }
+        }
+
+        [Fact]
+        public void Form1610ReadsRowsAndEditsCells()
+        {
+            Search();
+            Verify(208012);
+            using (SolmeviaConfigForm sub = Open<SolmeviaConfigForm>("Sub1610AD64Btn_Click"))
+            {
+                DataGridView ai = sub.AnalogInputGrid;
+                Ui.ClickRow(ai, 1);
+                Assert.Equal("Analog Input 1 (AI 1 Input 2)", Cell(ai, 1, 0));
+                Assert.Equal("Room sensor 2", Cell(ai, 1, 1));
+                Assert.Equal("Relative Humidity", Cell(ai, 1, 8));
+                Assert.Equal("0-10 Volts", Cell(ai, 1, 9));
+
+                sub.SOLMEVIA1610TabControl.SelectedTab = sub.BinaryOutputTab;
+                DataGridView bo = sub.BinaryOutputGrid;
+                Ui.ClickRow(bo, 1);
+                Ui.Edit(bo, 1, 2, dlg => { SetPriority(dlg.BinaryPriorityGrid, 6, true); dlg.WriteBtn.PerformClick(); });
+                Assert.Equal("1", Cell(bo, 1, 2));
+                Ui.Edit(bo, 1, 1, dlg => { dlg.ObjectNameText.Text = "Pump relay"; dlg.WriteBtn.PerformClick(); });
+                Assert.Equal("Pump relay", Cell(bo, 1, 1));
+            }
         }
 
         [Fact]
