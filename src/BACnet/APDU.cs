@@ -369,7 +369,8 @@ namespace BACnet
         /// <summary>
         /// Fills the given properties, in order, from a ReadProperty or ReadPropertyMultiple
         /// Complex-ACK at pos. Every property of a ReadPropertyMultiple result that is not an
-        /// error is also added to BACnetData.ReadProperties; one in error keeps no value.
+        /// error is also added to BACnetData.ReadProperties; one in error keeps no value, and a
+        /// result of another property than the one requested fills no given property.
         /// </summary>
         public static void ParseProperty(ref byte[] buf, int pos, List<Property> properties)
         {
@@ -417,18 +418,11 @@ namespace BACnet
                             Property target = (idx < properties.Count) ? properties[idx] : null;
                             if (IsTag(buf, pos, 4, 6))  // [4] property value
                             {
-                                int start = ++pos;
-                                Property read = (propid == BACnetEnums.BACNET_PROPERTY_ID.PROP_PRIORITY_ARRAY) ?
-                                    new PriorityArray(propid) : new Property(propid);
+                                pos++;
+                                // a result that the request did not name (PROP_OPTIONAL) gets its own
+                                Property read = ((target != null) && (target.ObjectProperty == propid)) ? target : new Property(propid);
                                 ParseValues(buf, ref pos, 4, read);
                                 BACnetData.ReadProperties.Add(read);
-                                if (target != null)
-                                {
-                                    bool s76 = BACnetData.ReadS76;
-                                    BACnetData.ReadS76 = false;
-                                    ParseValues(buf, ref start, 4, target);
-                                    BACnetData.ReadS76 = s76;
-                                }
                             }
                             else                        // [5] property access error
                             {
