@@ -119,8 +119,9 @@ namespace ConfigSOLMEVIA
 
 		public DataGridViewRow GetGridRow(DataGridView grid)
 		{
-			// Assumes a row is selected; with none selected SelectedRows[0] throws.
-			return grid.SelectedRows[0];
+			// The clicked row is the current row: a click moves the current cell before CellClick,
+			// while the selection may follow only after it (Mono), so SelectedRows can be stale or empty.
+			return grid.CurrentRow;
 		}
 
 		private int GetObjectInstance(DataGridView grid, DataGridViewRow row)

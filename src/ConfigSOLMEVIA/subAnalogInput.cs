@@ -194,6 +194,7 @@ namespace ConfigSOLMEVIA
             this.AnalogInputGrid.Location = new System.Drawing.Point(12, 51);
             this.AnalogInputGrid.MultiSelect = false;
             this.AnalogInputGrid.Name = "AnalogInputGrid";
+            this.AnalogInputGrid.ReadOnly = true;
             this.AnalogInputGrid.RowHeadersVisible = false;
             this.AnalogInputGrid.RowHeadersWidth = 20;
             this.AnalogInputGrid.RowTemplate.Height = 24;

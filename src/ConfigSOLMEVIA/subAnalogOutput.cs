@@ -154,6 +154,7 @@ namespace ConfigSOLMEVIA
             this.AnalogOutputGrid.Location = new System.Drawing.Point(12, 31);
             this.AnalogOutputGrid.MultiSelect = false;
             this.AnalogOutputGrid.Name = "AnalogOutputGrid";
+            this.AnalogOutputGrid.ReadOnly = true;
             this.AnalogOutputGrid.RowHeadersVisible = false;
             this.AnalogOutputGrid.RowHeadersWidth = 20;
             this.AnalogOutputGrid.RowTemplate.Height = 24;

@@ -75,6 +75,7 @@ namespace ConfigSOLMEVIA
             this.AnalogValueGrid.Location = new System.Drawing.Point(12, 31);
             this.AnalogValueGrid.MultiSelect = false;
             this.AnalogValueGrid.Name = "AnalogValueGrid";
+            this.AnalogValueGrid.ReadOnly = true;
             this.AnalogValueGrid.RowHeadersVisible = false;
             this.AnalogValueGrid.RowHeadersWidth = 20;
             this.AnalogValueGrid.RowTemplate.Height = 24;

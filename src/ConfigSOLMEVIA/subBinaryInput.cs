@@ -68,6 +68,7 @@ namespace ConfigSOLMEVIA
             this.BinaryInputGrid.Location = new System.Drawing.Point(12, 31);
             this.BinaryInputGrid.MultiSelect = false;
             this.BinaryInputGrid.Name = "BinaryInputGrid";
+            this.BinaryInputGrid.ReadOnly = true;
             this.BinaryInputGrid.RowHeadersVisible = false;
             this.BinaryInputGrid.RowHeadersWidth = 20;
             this.BinaryInputGrid.RowTemplate.Height = 24;

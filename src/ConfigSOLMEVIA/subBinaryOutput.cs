@@ -75,6 +75,7 @@ namespace ConfigSOLMEVIA
             this.BinaryOutputGrid.Location = new System.Drawing.Point(12, 31);
             this.BinaryOutputGrid.MultiSelect = false;
             this.BinaryOutputGrid.Name = "BinaryOutputGrid";
+            this.BinaryOutputGrid.ReadOnly = true;
             this.BinaryOutputGrid.RowHeadersVisible = false;
             this.BinaryOutputGrid.RowHeadersWidth = 20;
             this.BinaryOutputGrid.RowTemplate.Height = 24;

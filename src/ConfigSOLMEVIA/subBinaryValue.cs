@@ -69,6 +69,7 @@ namespace ConfigSOLMEVIA
             this.BinaryValueGrid.Location = new System.Drawing.Point(12, 31);
             this.BinaryValueGrid.MultiSelect = false;
             this.BinaryValueGrid.Name = "BinaryValueGrid";
+            this.BinaryValueGrid.ReadOnly = true;
             this.BinaryValueGrid.RowHeadersVisible = false;
             this.BinaryValueGrid.RowHeadersWidth = 20;
             this.BinaryValueGrid.RowTemplate.Height = 24;

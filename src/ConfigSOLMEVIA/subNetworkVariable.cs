@@ -78,6 +78,7 @@ namespace ConfigSOLMEVIA
             this.NetworkVarGrid.Location = new System.Drawing.Point(12, 31);
             this.NetworkVarGrid.MultiSelect = false;
             this.NetworkVarGrid.Name = "NetworkVarGrid";
+            this.NetworkVarGrid.ReadOnly = true;
             this.NetworkVarGrid.RowHeadersVisible = false;
             this.NetworkVarGrid.RowHeadersWidth = 20;
             this.NetworkVarGrid.RowTemplate.Height = 24;

@@ -190,6 +190,21 @@ namespace ConfigSOLMEVIA.Tests
         }
 
         [Fact]
+        public void RowClickReadsTheClickedRowBeforeTheSelectionFollows()
+        {
+            Search();
+            Verify(208011);
+            DataGridView ao = form.SubAnalogOutput.AnalogOutputGrid;
+            Show("Analog Output");
+            // as Mono's mouse-down raises CellClick: the current cell has moved, no row is selected
+            ao.CurrentCell = ao.Rows[1].Cells[0];
+            ao.ClearSelection();
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(ao, new object[] { new DataGridViewCellEventArgs(0, 1) });
+            Assert.Equal("AO 1 Output 2", Cell(ao, 1, "ObjectName"));
+        }
+
+        [Fact]
         public void AnalogPanelsReadRowsAndWriteThroughTheDialog()
         {
             Search();
