@@ -40,7 +40,7 @@ namespace BacStub
         public const int DeviceType = 8;
         public const uint PropObjectIdentifier = 75, PropObjectList = 76, PropObjectType = 79,
             PropPresentValue = 85, PropPriorityArray = 87, PropRelinquishDefault = 104,
-            PropVendorIdentifier = 120, PropMacAddress = 9700;
+            PropVendorIdentifier = 120;
 
         public string Name;
         public List<BacObject> Objects = new List<BacObject>();
@@ -51,9 +51,6 @@ namespace BacStub
         public uint Instance { get { return Device.Instance; } }
 
         public uint VendorId { get { return ScalarNumber(Device, PropVendorIdentifier); } }
-
-        /// <summary>MS/TP station address: the device's property 9700.</summary>
-        public uint MacAddress { get { return ScalarNumber(Device, PropMacAddress); } }
 
         static uint ScalarNumber(BacObject o, uint id)
         {

@@ -5,7 +5,7 @@ using System.Net;
 
 namespace BacStub
 {
-    /// <summary>Several devices in one process, each found by its MS/TP station address (9700).</summary>
+    /// <summary>Several devices in one process.</summary>
     public class DeviceSet
     {
         public readonly List<Responder> Devices = new List<Responder>();
@@ -16,14 +16,6 @@ namespace BacStub
             foreach (string f in files)
                 set.Devices.Add(new Responder(DeviceData.Load(f)));
             return set;
-        }
-
-        public Responder AtStation(uint mac)
-        {
-            foreach (Responder r in Devices)
-                if (r.Dev.MacAddress == mac)
-                    return r;
-            return null;
         }
     }
 
