@@ -303,8 +303,7 @@ namespace ConfigSOLMEVIA
         }
 
         /// <summary>
-        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case and only end the
-        /// edit.
+        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case.
         /// </summary>
         private void AnalogOutputGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -370,9 +369,6 @@ namespace ConfigSOLMEVIA
                         AnalogOutputGrid, i);
                     break;
             }
-
-            // Commits any cell edit that is still open after the editor returns.
-            AnalogOutputGrid.EndEdit();
         }
     }
 }

@@ -182,8 +182,7 @@ namespace ConfigSOLMEVIA
         }
 
         /// <summary>
-        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case and only end the
-        /// edit.
+        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case.
         /// </summary>
         private void AnalogValueGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -214,9 +213,6 @@ namespace ConfigSOLMEVIA
                         AnalogValueGrid, i);
                     break;
             }
-
-            // Commits any cell edit that is still open after the editor returns.
-            AnalogValueGrid.EndEdit();
         }
     }
 }

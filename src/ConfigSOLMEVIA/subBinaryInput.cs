@@ -163,7 +163,7 @@ namespace ConfigSOLMEVIA
 
         /// <summary>
         /// Only the description can be edited; the present value of a binary input is read-only,
-        /// so columns 0, 1 and 3 match no case and only end the edit.
+        /// so columns 0, 1 and 3 match no case.
         /// </summary>
         private void BinaryInputGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -175,9 +175,6 @@ namespace ConfigSOLMEVIA
                         BinaryInputGrid, i);
                     break;
             }
-
-            // Commits any cell edit that is still open after the editor returns.
-            BinaryInputGrid.EndEdit();
         }
     }
 }

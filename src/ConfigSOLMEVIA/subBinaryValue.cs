@@ -162,8 +162,7 @@ namespace ConfigSOLMEVIA
         }
 
         /// <summary>
-        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case and only end the
-        /// edit.
+        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case.
         /// </summary>
         private void BinaryValueGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -182,9 +181,6 @@ namespace ConfigSOLMEVIA
                         BinaryValueGrid, i, true);
                     break;
             }
-
-            // Commits any cell edit that is still open after the editor returns.
-            BinaryValueGrid.EndEdit();
         }
     }
 }

@@ -193,8 +193,7 @@ namespace ConfigSOLMEVIA
         }
 
         /// <summary>
-        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case and only end the
-        /// edit.
+        /// Double clicks on column 0 or 1 (Object ID, Object Name) match no case.
         /// </summary>
         private void NetworkVarGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -230,9 +229,6 @@ namespace ConfigSOLMEVIA
                         NetworkVarGrid, 4, i);
                     break;
             }
-
-            // Commits any cell edit that is still open after the editor returns.
-            NetworkVarGrid.EndEdit();
         }
     }
 }
