@@ -268,8 +268,8 @@ namespace BACnet
 
             System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("IAm.exe");
             info.Arguments = BACnetData.LocalNet + " AUTO";
-            System.Diagnostics.Process proc = System.Diagnostics.Process.Start(info);
-            proc.WaitForExit();
+            using (System.Diagnostics.Process proc = System.Diagnostics.Process.Start(info))
+                proc.WaitForExit();
 
             if (System.IO.File.Exists("IAm.txt"))
             {
@@ -364,10 +364,12 @@ namespace BACnet
                     {
                         Application.DoEvents();
                         // Replies arrive on SendUDP because the device answers the bound source
-                        // endpoint.
+                        // endpoint. The sender goes to its own variable, so a packet from another
+                        // host does not redirect the retries.
                         if (SendUDP.Client.Available > 0)
                         {
-                            recvbytes = SendUDP.Receive(ref endpoint);
+                            IPEndPoint sourceEP = new IPEndPoint(IPAddress.Any, 0);
+                            recvbytes = SendUDP.Receive(ref sourceEP);
 
                             pos = NPDU.Parse(recvbytes, 4);
                             if ((pos < 0) || (pos + 1 >= recvbytes.Length))
@@ -433,8 +435,14 @@ namespace BACnet
                     if (respos >= recvbyte.Length)
                         return false;
                     byte tag = recvbyte[respos++];
-                    // The start position is big-endian: 0x32 0x01 0x00 gives 256, and 0x33 takes
-                    // three bytes.
+                    // The start position is big-endian: 0x31 takes one byte, 0x32 0x01 0x00 gives
+                    // 256, and 0x33 takes three bytes.
+                    if (tag == 0x31)
+                    {
+                        if (respos + 1 > recvbyte.Length)
+                            return false;
+                        octets = recvbyte[respos++];
+                    }
                     if (tag == 0x32)
                     {
                         if (respos + 2 > recvbyte.Length)
@@ -548,14 +556,18 @@ namespace BACnet
             {
                 sendbyte[pos++] = 0x1e;             // properties opening tag
                 foreach (Property p in properties)
+                {
                     pos = APDU.SetPropertyID(ref sendbyte, pos, p.ObjectProperty, true);
+                    // In multiple mode the array index is [1] of each property reference.
+                    if (arrayidx >= 0)
+                        pos = APDU.SetUnsigned(sendbyte, pos, 1, true, (uint)arrayidx);
+                }
                 sendbyte[pos++] = 0x1f;             // closing tag
             }
             else
                 pos = APDU.SetPropertyID(ref sendbyte, pos, properties[0].ObjectProperty, false);
 
-            // In multiple mode the array index follows the closing tag of the property list.
-            if (arrayidx >= 0)
+            if (!multi && (arrayidx >= 0))
                 pos = APDU.SetArrayIdx(ref sendbyte, pos, arrayidx);
 
             sendbyte[3] = (byte)pos;

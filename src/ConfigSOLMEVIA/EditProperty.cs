@@ -521,7 +521,8 @@ namespace ConfigSOLMEVIA
 				if (DlgProperty.ShowDialog() == DialogResult.OK)
 				{
 					// The combo index is written directly as the enumerated value, so item order
-					// must match the codes.
+					// must match the codes; with no entry chosen (index -1) nothing is written.
+					if (DlgProperty.PowerOnCombo.SelectedIndex < 0) return;
 					string sPri = " 0 -1 9 " + DlgProperty.PowerOnCombo.SelectedIndex.ToString();
 					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE, sPri, grid, col);
 				}
@@ -780,6 +781,11 @@ namespace ConfigSOLMEVIA
 				DlgProperty.WriteAllBtn.Top = DlgProperty.WriteBtn.Top;
 				DlgProperty.Height = DlgProperty.WriteBtn.Top + 60;
 
+				// The cell holds a value, so Null starts unchecked and the inputs enabled, whatever
+				// the previous editor left; with no array, a priority change keeps what is entered.
+				DlgProperty.PriArray = null;
+				DlgProperty.NullCheck.Checked = false;
+				DlgProperty.SetEnables();
 				if (bBinary)
 					DlgProperty.ActiveCheck.Checked = c2.Value.ToString() == "1";
 				else

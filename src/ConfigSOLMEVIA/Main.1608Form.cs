@@ -198,7 +198,7 @@ namespace ConfigSOLMEVIA
             }
         }
 
-        private void BinaryOutputAll1608Check_CheckedChanged(object sender, EventArgs e)
+        private void BinaryOutputNull1608Check_CheckedChanged(object sender, EventArgs e)
         {
             SetBinaryActive1608CheckEnable();
         }
@@ -328,8 +328,8 @@ namespace ConfigSOLMEVIA
                             Column = 3;
                             // The combo index is sent as the value: "Last State" sends 0 and
                             // "Initialize" sends 1, so reordering the combo items changes what is
-                            // written. With no item chosen the index is -1 and " 0 -1 9 -1" is
-                            // sent.
+                            // written. With no item chosen (index -1) nothing is written.
+                            if (PowerOnBO1608Combo.SelectedIndex < 0) return;
                             Properties = " 0 -1 9 " + PowerOnBO1608Combo.SelectedIndex.ToString();
                             break;
                         }
@@ -723,7 +723,6 @@ namespace ConfigSOLMEVIA
             this.BinaryOutputAll1608Check.TabIndex = 1;
             this.BinaryOutputAll1608Check.Text = "Read All";
             this.BinaryOutputAll1608Check.UseVisualStyleBackColor = true;
-            this.BinaryOutputAll1608Check.CheckedChanged += new System.EventHandler(this.BinaryOutputAll1608Check_CheckedChanged);
             // 
             // BinaryOutputRead1608Btn
             // 
@@ -820,6 +819,7 @@ namespace ConfigSOLMEVIA
             this.BinaryOutputNull1608Check.TabIndex = 5;
             this.BinaryOutputNull1608Check.Text = "Set to Null";
             this.BinaryOutputNull1608Check.UseVisualStyleBackColor = true;
+            this.BinaryOutputNull1608Check.CheckedChanged += new System.EventHandler(this.BinaryOutputNull1608Check_CheckedChanged);
             // 
             // BinaryOutput1608Grid
             // 

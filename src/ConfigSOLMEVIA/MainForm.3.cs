@@ -119,7 +119,7 @@ namespace ConfigSOLMEVIA
                         }
                     }
 
-                    if (SubDevice.ModelLabel.Text.Length >= 8)
+                    if (SubDevice.ModelLabel.Text.Length >= 9)
                     {
                         if (SubDevice.ModelLabel.Text.Substring(7, 2) == "ST")
                         {

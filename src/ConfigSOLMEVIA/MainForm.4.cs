@@ -111,25 +111,34 @@ namespace ConfigSOLMEVIA
 			form.LoadForm(BACnetData.MSTP_Port, Baud, MAC_Address, Max_Master, Network_Number);
 			if (form.ShowDialog() == DialogResult.OK)
 			{
-				// MSTP_Port is written straight into BACnetData, so it changes before the other
-				// values are parsed.
+				string Port;
 				form.SaveForm(
-					out BACnetData.MSTP_Port, 
+					out Port, 
 					out Baud, 
 					out MAC_Address, 
 					out Max_Master, 
 					out Network_Number);
 
-				// Non-numeric text, or a byte value above 255, throws here; fields set earlier
-				// keep their new values and the file is not saved.
-				BACnetData.MSTP_Baud = Convert.ToInt32(Baud);
-				BACnetData.MSTP_MAC_Address = Convert.ToByte(MAC_Address);
-				BACnetData.MSTP_Max_Master = Convert.ToByte(Max_Master);
-				BACnetData.MSTP_Network_Number = Convert.ToInt32(Network_Number);
+				// Every value is converted before any setting changes: non-numeric text, or a
+				// byte value above 255, changes no setting and saves nothing.
+				int baud, network;
+				byte mac, maxmaster;
+				if (int.TryParse(Baud, out baud) && byte.TryParse(MAC_Address, out mac) &&
+					byte.TryParse(Max_Master, out maxmaster) && int.TryParse(Network_Number, out network))
+				{
+					BACnetData.MSTP_Port = Port;
+					BACnetData.MSTP_Baud = baud;
+					BACnetData.MSTP_MAC_Address = mac;
+					BACnetData.MSTP_Max_Master = maxmaster;
+					BACnetData.MSTP_Network_Number = network;
 
-				// Cancel leaves both the settings and the INI file untouched.
-				SaveINIFile();
+					// Cancel leaves both the settings and the INI file untouched.
+					SaveINIFile();
+				}
+				else
+					MessageBox.Show("MS/TP settings must be numbers, MAC Address and Max Master 0 to 255");
 			}
+			form.Dispose();
 		}
 
     }

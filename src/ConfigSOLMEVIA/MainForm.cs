@@ -427,15 +427,13 @@ namespace ConfigSOLMEVIA
         private bool CheckDeviceID(string s)
         {
             int i;
-            byte b;
 
             i = s.Length;
             if (i == 0)
                 return false;
             for (i = 0; i < s.Length; i++)
             {
-                b = (byte)s[i];
-                if (b < 48 || b > 57)
+                if (s[i] < 48 || s[i] > 57)
                     return false;
             }
             return true;
@@ -555,44 +553,53 @@ namespace ConfigSOLMEVIA
             {
                 info = new FileInfo(InitFileName);
                 reader = info.OpenText();
-                while (!reader.EndOfStream)
+                try
                 {
-                    line = reader.ReadLine();
-                    // A line with no '=' gives only parts[0], so a known key without a value
-                    // throws when parts[1] is read. A value that itself contains '=' is cut off at
-                    // that point.
-                    parts = line.Split(separators);
-                    if (parts[0] == "UDP_Network_Card")
+                    while (!reader.EndOfStream)
                     {
-                        // The saved adapter is matched by its description text. If no entry
-                        // matches, the default selection of the first adapter is kept.
-                        for (i = 0; i < PCNetworkCombo.Items.Count; i++)
+                        line = reader.ReadLine();
+                        // A line with no '=' gives only parts[0], so a known key without a value
+                        // throws when parts[1] is read. A value that itself contains '=' is cut
+                        // off at that point.
+                        parts = line.Split(separators);
+                        if (parts[0] == "UDP_Network_Card")
                         {
-                            if (parts[1] == PCNetworkCombo.Items[i].ToString())
+                            // The saved adapter is matched by its description text. If no entry
+                            // matches, the default selection of the first adapter is kept.
+                            for (i = 0; i < PCNetworkCombo.Items.Count; i++)
                             {
-                                PCNetworkCombo.SelectedIndex = i;
-                                break;
+                                if (parts[1] == PCNetworkCombo.Items[i].ToString())
+                                {
+                                    PCNetworkCombo.SelectedIndex = i;
+                                    break;
+                                }
                             }
                         }
+                        if (parts[0] == "MSTP_Port")
+                            BACnetData.MSTP_Port = parts[1];
+                        if (parts[0] == "MSTP_Baud")
+                            BACnetData.MSTP_Baud = Convert.ToInt32(parts[1]);
+                        if (parts[0] == "MSTP_MAC_Address")
+                            BACnetData.MSTP_MAC_Address = Convert.ToByte(parts[1]);
+                        if (parts[0] == "MSTP_Max_Master")
+                            BACnetData.MSTP_Max_Master = Convert.ToByte(parts[1]);
+                        if (parts[0] == "MSTP_Network_Number")
+                            BACnetData.MSTP_Network_Number = Convert.ToInt32(parts[1]);
+                        if (parts[0] == "MSTP_Capture")
+                            MSTPCaptureCheck.Checked = parts[1] == "True";
+                        if (parts[0] == "Range_Check")
+                            DeviceIDRangeCheck.Checked = parts[1] == "True";
+                        if (parts[0] == "Device_ID_Begin")
+                            DeviceIDBeginText.Text = parts[1];
+                        if (parts[0] == "Device_ID_End")
+                            DeviceIDEndText.Text = parts[1];
                     }
-                    if (parts[0] == "MSTP_Port")
-                        BACnetData.MSTP_Port = parts[1];
-                    if (parts[0] == "MSTP_Baud")
-                        BACnetData.MSTP_Baud = Convert.ToInt32(parts[1]);
-                    if (parts[0] == "MSTP_MAC_Address")
-                        BACnetData.MSTP_MAC_Address = Convert.ToByte(parts[1]);
-                    if (parts[0] == "MSTP_Max_Master")
-                        BACnetData.MSTP_Max_Master = Convert.ToByte(parts[1]);
-                    if (parts[0] == "MSTP_Network_Number")
-                        BACnetData.MSTP_Network_Number = Convert.ToInt32(parts[1]);
-                    if (parts[0] == "MSTP_Capture")
-                        MSTPCaptureCheck.Checked = parts[1] == "True";
-                    if (parts[0] == "Range_Check")
-                        DeviceIDRangeCheck.Checked = parts[1] == "True";
-                    if (parts[0] == "Device_ID_Begin")
-                        DeviceIDBeginText.Text = parts[1];
-                    if (parts[0] == "Device_ID_End")
-                        DeviceIDEndText.Text = parts[1];
+                }
+                catch
+                {
+                    // A known key without a value, or a number that does not parse, ends the
+                    // load there; what was read before it is kept.
+                    MessageBox.Show(InitFileName + " not read\n");
                 }
                 reader.Close();
             }
@@ -616,8 +623,8 @@ namespace ConfigSOLMEVIA
                 MessageBox.Show(InitFileName + " not created\n");
                 return;
             }
-            // NetworkSelect must be a valid index into PCNetworkCombo.Items, or this line throws.
-            writer.WriteLine("UDP_Network_Card=" + PCNetworkCombo.Items[NetworkSelect]);
+            // With no adapter at NetworkSelect (none found) the name is left empty.
+            writer.WriteLine("UDP_Network_Card=" + (NetworkSelect < PCNetworkCombo.Items.Count ? PCNetworkCombo.Items[NetworkSelect] : ""));
             writer.WriteLine("MSTP_Port=" + BACnetData.MSTP_Port);
             writer.WriteLine("MSTP_Baud=" + BACnetData.MSTP_Baud);
             writer.WriteLine("MSTP_MAC_Address=" + BACnetData.MSTP_MAC_Address);

@@ -196,8 +196,18 @@ namespace ConfigSOLMEVIA
                 {
 
                     // A null PriArray tells the OK branch below to write one value at the priority
-                    // chosen in PriorityUpDn instead of walking the array.
+                    // chosen in PriorityUpDn instead of walking the array. The value, Null and the
+                    // priority are shown in place of the grid, with Null unchecked as the cell
+                    // holds a value.
                     DlgProperty.PriArray = null;
+                    DlgProperty.ActiveCheck.Visible = binary;
+                    DlgProperty.NullCheck.Visible = true;
+                    DlgProperty.PriorityUpDn.Visible = true;
+                    DlgProperty.PriorityLabel.Visible = true;
+                    DlgProperty.AnalogPriorityGrid.Visible = false;
+                    DlgProperty.BinaryPriorityGrid.Visible = false;
+                    DlgProperty.NullCheck.Checked = false;
+                    DlgProperty.SetEnables();
                     cell = grid.Rows[instance].Cells[col];
                     if (binary)
                         DlgProperty.ActiveCheck.Checked = (cell.Value.ToString() == "1");
@@ -284,7 +294,8 @@ namespace ConfigSOLMEVIA
                 if (DlgProperty.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // The power-on mode is written as the combo's index, so the list order defines
-                    // the value sent.
+                    // the value sent; with no entry chosen (index -1) nothing is written.
+                    if (DlgProperty.PowerOnCombo.SelectedIndex < 0) return;
                     string s = " 0 -1 9 " + DlgProperty.PowerOnCombo.SelectedIndex.ToString();
                     Main.WriteProperty(otype, PropPowerOnValue, s, grid, col);
                 }
@@ -770,6 +781,11 @@ namespace ConfigSOLMEVIA
                 DlgProperty.WriteBtn.Top = DlgProperty.ObjectNameText.Top + 48;
                 DlgProperty.Height = DlgProperty.WriteBtn.Top + 48 + 12;
 
+                // The cell holds a value, so Null starts unchecked and the inputs enabled, whatever
+                // the previous editor left; with no array, a priority change keeps what is entered.
+                DlgProperty.PriArray = null;
+                DlgProperty.NullCheck.Checked = false;
+                DlgProperty.SetEnables();
                 if (binary)
                     DlgProperty.ActiveCheck.Checked = (presentValue.Value.ToString() == "1");
                 else
@@ -827,6 +843,7 @@ namespace ConfigSOLMEVIA
                 DlgProperty.BinaryPriorityGrid.Visible = false;
                 DlgProperty.PowerOnCombo.Visible = false;
                 DlgProperty.ValueText.Visible = true;
+                DlgProperty.ValueText.Enabled = true;
                 DlgProperty.UnitsCombo.Visible = false;
                 DlgProperty.AITypeCombo.Visible = false;
                 DlgProperty.NVDeviceIDText.Visible = false;

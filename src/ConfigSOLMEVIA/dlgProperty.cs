@@ -55,9 +55,9 @@ namespace ConfigSOLMEVIA
             // row template gives 22 * 17 = 374 pixels, so all levels show without scrolling.
             AnalogPriorityGrid.Height = AnalogPriorityGrid.RowTemplate.Height * (16 + 1);
             BinaryPriorityGrid.Height = BinaryPriorityGrid.RowTemplate.Height * (16 + 1);
-            Font labelColFont = new Font(AnalogPriorityGrid.Font, FontStyle.Bold);
+            labelColFont = new Font(AnalogPriorityGrid.Font, FontStyle.Bold);
             // Bold font for column 0 of each grid, where the "**" change marker appears.
-            Font binaryColFont = new Font(AnalogPriorityGrid.Font, FontStyle.Bold);
+            binaryColFont = new Font(AnalogPriorityGrid.Font, FontStyle.Bold);
             for (int i = 0; i < 16; i++)
             {
                 AnalogPriorityGrid.Rows[i].Cells[0].Style.Font = labelColFont;
@@ -80,11 +80,19 @@ namespace ConfigSOLMEVIA
             }
         }
 
+        private Font labelColFont;
+        private Font binaryColFont;
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                labelColFont.Dispose();
+                binaryColFont.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -96,11 +104,12 @@ namespace ConfigSOLMEVIA
         }
 
         /// <summary>
-        /// idx is zero-based (0..15). Anything outside that range leaves the fields untouched.
+        /// idx is zero-based (0..15). Anything outside that range, or no array loaded, leaves the
+        /// fields untouched.
         /// </summary>
         public void SetFields(int idx)
         {
-            if ((0 <= idx) && (idx <= 15))
+            if ((0 <= idx) && (idx <= 15) && (PriArray != null))
             {
                 NullCheck.Checked = PriArray.Values[idx].Null;
                 ActiveCheck.Checked = PriArray.Values[idx].Active;
@@ -114,11 +123,11 @@ namespace ConfigSOLMEVIA
         {
             // Editing stays false while the grid is filled from PriArray. Otherwise the
             // CellValueChanged handlers would write the loaded values straight back and the
-            // CellBeginEdit handlers would mark rows. It must be set back to true at the end, or
-            // user edits are ignored.
+            // CellBeginEdit handlers would mark rows. It is set back to true once the array is
+            // loaded, or user edits are ignored.
             Editing = false;
-            // With no array loaded, the cells keep whatever they held before, but editing is still
-            // enabled.
+            // With no array loaded, the cells keep whatever they held before and editing stays
+            // off, since the handlers store edits in the array.
             if (PriArray != null)
             {
                 DataGridViewRow row;
@@ -146,8 +155,8 @@ namespace ConfigSOLMEVIA
                         cell.Value = PriArray.Values[i].Number;
                     }
                 }
+                Editing = true;
             }
-            Editing = true;
         }
         #region Event-handling
         private void PriorityUpDn_ValueChanged(object sender, EventArgs e)

@@ -809,8 +809,16 @@ namespace ConfigSOLMEVIA
 			if ( Main.WriteDeviceProperty( "Max Master", 64, BACnet.BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_UNSIGNED, -1, TempStr ) )
 			{
 
-				// Read it back to confirm
-				int Temp = Convert.ToInt32( Main.ReadDeviceProperty( "Max Master", 64, -1, false ) );
+				// Read it back to confirm; a failed or non-numeric read shows as "???"
+				int Temp;
+				try
+				{
+					Temp = Convert.ToInt32( Main.ReadDeviceProperty( "Max Master", 64, -1, false ) );
+				}
+				catch
+				{
+					Temp = -1;
+				}
 				if ( Temp >= 0 && Temp <= 127 )
 					MaxMasterText.Text = Temp.ToString();
 				else MaxMasterText.Text = "???";

@@ -195,9 +195,10 @@ namespace ConfigSOLMEVIA
                             propval = 85;
                             break;
                 // Power-on and initialize writes always carry priority 0; the power-on digit is
-                // the combo index, so "Last State" is 0 and "Initialize" is 1. With no selection,
-                // SelectedIndex is -1 and " 0 -1 9 -1" is sent.
-                case 2:     n = " 0 -1 9 " + PowerOnBOEM88Combo.SelectedIndex.ToString();
+                // the combo index, so "Last State" is 0 and "Initialize" is 1. With no selection
+                // (index -1) nothing is written.
+                case 2:     if (PowerOnBOEM88Combo.SelectedIndex < 0) return;
+                            n = " 0 -1 9 " + PowerOnBOEM88Combo.SelectedIndex.ToString();
                             propval = 9720;
                             pvalue = 3;                            
                             break;

@@ -71,6 +71,20 @@ namespace ConfigSOLMEVIA.Tests
             config.PerformClick();
             Assert.Equal(9600, BACnetData.MSTP_Baud);
             Assert.Equal(saved, File.ReadAllText(init));
+
+            // a MAC address above 255 is refused as a whole: no setting changes, nothing is saved
+            Ui.WhenModal(dlg =>
+            {
+                Ui.Get<TextBox>(dlg, "PortText").Text = "/dev/ttyBAC1";
+                Ui.Get<TextBox>(dlg, "MACAddressText").Text = "300";
+                Ui.ExpectMessage();
+                Ui.Get<Button>(dlg, "OkBtn").PerformClick();
+            });
+            config.PerformClick();
+            Assert.StartsWith("MS/TP settings must be numbers", Ui.Said);
+            Assert.Equal("/dev/ttyBAC0", BACnetData.MSTP_Port);
+            Assert.Equal(3, BACnetData.MSTP_MAC_Address);
+            Assert.Equal(saved, File.ReadAllText(init));
         }
 
         [Fact]

@@ -136,6 +136,18 @@ namespace ConfigSOLMEVIA.Tests
             Assert.False(form.SubAnalogInput.AnalogInputGrid.Rows[2].Visible);
             Assert.True(form.SubDevice.MSTPParametersGroup.Enabled);
 
+            // a 1610 model name that ends at index 7 has no marker: a plain 1610
+            Assert.True(form.WriteDeviceProperty("Model Name", 70, 7, -1, "DEV1610S"));
+            try
+            {
+                Verify(208012);
+                Assert.Equal(2, form.DeviceSelect);
+            }
+            finally
+            {
+                form.WriteDeviceProperty("Model Name", 70, 7, -1, "DEV1610ST");
+            }
+
             Verify(208013);         // unknown model: element by element, optional columns probed
             Assert.Equal(0, form.DeviceSelect);
             Assert.Equal(new[] { "Device", "Analog Input (2)", "Analog Output (1)", "Analog Value (2)", "Binary Input (2)",
@@ -269,7 +281,11 @@ namespace ConfigSOLMEVIA.Tests
             Assert.Equal("Analog Val", Cell(nv, 1, "ObjectType"));
             Ui.Edit(nv, 1, 5, dlg => { dlg.NVObjectInstanceText.Text = "1"; dlg.WriteBtn.PerformClick(); });
             Assert.Equal("1", Cell(nv, 1, "ObjectInstance"));
-            Ui.Edit(nv, 1, 6, dlg => { dlg.PriorityUpDn.Value = 8; dlg.NullCheck.Checked = false; dlg.ValueText.Text = "5.5"; dlg.WriteBtn.PerformClick(); });
+            // after the binary value's editor (Null shown checked), the remote analog value opens
+            // with Null unchecked and its value box enabled
+            bool enabled = false;
+            Ui.Edit(nv, 1, 6, dlg => { enabled = dlg.ValueText.Enabled && !dlg.NullCheck.Checked; dlg.PriorityUpDn.Value = 8; dlg.ValueText.Text = "5.5"; dlg.WriteBtn.PerformClick(); });
+            Assert.True(enabled);
             Assert.Equal("5.5", Cell(nv, 1, "PresentValue"));
         }
 
@@ -360,6 +376,32 @@ namespace ConfigSOLMEVIA.Tests
                 Assert.Equal("1", Cell(bo, 1, 2));
                 Ui.Edit(bo, 1, 1, dlg => { dlg.ObjectNameText.Text = "Pump relay"; dlg.WriteBtn.PerformClick(); });
                 Assert.Equal("Pump relay", Cell(bo, 1, 1));
+
+                // after the binary output's editor (Null shown checked), a remote analog value opens
+                // with Null unchecked and its value box enabled
+                bool enabled = false;
+                sub.SOLMEVIA1610TabControl.SelectedTab = Ui.Get<TabPage>(sub, "NetworkVarTab");
+                DataGridView nv = sub.NetworkVarGrid;
+                Ui.ClickRow(nv, 1);
+                Ui.Edit(nv, 1, 5, dlg => { enabled = dlg.ValueText.Enabled && !dlg.NullCheck.Checked; dlg.ValueText.Text = "7.5"; dlg.WriteBtn.PerformClick(); });
+                Assert.True(enabled);
+                Assert.Equal("7.5", Cell(nv, 1, 5));
+
+                // a binary value without a priority array: one value, Null and the priority
+                bool single = false;
+                sub.SOLMEVIA1610TabControl.SelectedTab = sub.BinaryValueTab;
+                DataGridView bv = sub.BinaryValueGrid;
+                Ui.ClickRow(bv, 1);
+                Ui.Edit(bv, 1, 2, dlg =>
+                {
+                    single = dlg.ActiveCheck.Visible && dlg.NullCheck.Visible && !dlg.NullCheck.Checked &&
+                        dlg.PriorityUpDn.Visible && !dlg.BinaryPriorityGrid.Visible;
+                    dlg.NullCheck.Checked = false;
+                    dlg.ActiveCheck.Checked = true;
+                    dlg.WriteBtn.PerformClick();
+                });
+                Assert.True(single);
+                Assert.Equal("1", Cell(bv, 1, 2));
             }
         }
 
@@ -379,6 +421,29 @@ namespace ConfigSOLMEVIA.Tests
             Assert.Equal("", form.ReadDeviceProperty("Not There", 9999, -1));
             Assert.Equal(retries + 3, BACnetData.PacketRetryCount);
             Assert.StartsWith("Read Device Property Error (2)", form.StatusLabel.Text);
+
+            // a packet from another host while a reply is awaited does not redirect the retries
+            using (var device = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse("10.47.208.1"), 47901)))
+            using (var other = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse("10.47.208.1"), 47902)))
+            {
+                BACnetData.Devices.Add(new Device { Instance = 208066, ServerEP = (System.Net.IPEndPoint)device.Client.LocalEndPoint });
+                BACnetData.DeviceIndex = BACnetData.Devices.Count - 1;
+                var counts = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var from = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+                    device.Client.ReceiveTimeout = 3000;
+                    device.Receive(ref from);           // the first try
+                    other.Send(new byte[] { 0x81, 0x0a, 0x00, 0x08, 0x01, 0x00, 0x10, 0x08 }, 8, from);     // a Who-Is
+                    device.Client.ReceiveTimeout = 1000;
+                    int tries = 1, stray = 0;
+                    try { while (true) { device.Receive(ref from); tries++; } } catch (System.Net.Sockets.SocketException) { }
+                    other.Client.ReceiveTimeout = 1;
+                    try { while (true) { other.Receive(ref from); stray++; } } catch (System.Net.Sockets.SocketException) { }
+                    return new[] { tries, stray };
+                });
+                Assert.Equal("", form.ReadDeviceProperty("Object Name", 77, -1));
+                Assert.Equal(new[] { 3, 0 }, counts.Result);
+            }
 
             // a device that does not answer fails the Device ID check
             BACnetData.Devices.Add(new Device { Instance = 208077, ServerEP = new System.Net.IPEndPoint(System.Net.IPAddress.Parse("10.47.208.77"), 47808) });

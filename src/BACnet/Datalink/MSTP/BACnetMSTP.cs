@@ -856,8 +856,9 @@ namespace BACnet.Datalink.MSTP
                 if (respos >= recvbyte.Length)
                     return false;
                 byte tag = recvbyte[respos++];
-                // The start position is big-endian, in two (0x32) or three (0x33) bytes.
-                if ((tag == 0x32) || (tag == 0x33))
+                // The start position is big-endian, in one (0x31), two (0x32) or three (0x33)
+                // bytes.
+                if ((tag >= 0x31) && (tag <= 0x33))
                 {
                     int n = tag & 0x07;
                     if (respos + n > recvbyte.Length)
@@ -928,13 +929,18 @@ namespace BACnet.Datalink.MSTP
             {
                 sendbyte[pos++] = 0x1e;             // properties opening tag
                 foreach (Property p in properties)
+                {
                     pos = APDU.SetPropertyID(ref sendbyte, pos, p.ObjectProperty, true);
+                    // In multiple mode the array index is [1] of each property reference.
+                    if (arrayidx >= 0)
+                        pos = APDU.SetUnsigned(sendbyte, pos, 1, true, (uint)arrayidx);
+                }
                 sendbyte[pos++] = 0x1f;             // closing tag
             }
             else
                 pos = APDU.SetPropertyID(ref sendbyte, pos, properties[0].ObjectProperty, false);
 
-            if (arrayidx >= 0)
+            if (!multi && (arrayidx >= 0))
                 pos = APDU.SetArrayIdx(ref sendbyte, pos, arrayidx);
 
             int respos = SendRequest(deviceidx, sendbyte, pos, ref recvbyte, 3);
