@@ -565,12 +565,14 @@ namespace ConfigSOLMEVIA
                         if (parts[0] == "UDP_Network_Card")
                         {
                             // The saved adapter is matched by its description text. If no entry
-                            // matches, the default selection of the first adapter is kept.
+                            // matches, the default selection of the first adapter is kept. A match
+                            // is also what SaveINIFile writes back until a search selects another.
                             for (i = 0; i < PCNetworkCombo.Items.Count; i++)
                             {
                                 if (parts[1] == PCNetworkCombo.Items[i].ToString())
                                 {
                                     PCNetworkCombo.SelectedIndex = i;
+                                    NetworkSelect = i;
                                     break;
                                 }
                             }

@@ -41,6 +41,7 @@ namespace ConfigSOLMEVIA.Tests
         [Fact]
         public void MSTPDialogSavesOnOkOnly()
         {
+            File.WriteAllText(init, "UDP_Network_Card=bacbr0\n");
             form = Ui.Start();
             Ui.Get<RadioButton>(form, "MSTPRadio").Checked = true;
             Button config = Ui.Get<Button>(form, "MSTPConfigBtn");
@@ -60,6 +61,7 @@ namespace ConfigSOLMEVIA.Tests
             Assert.Equal(3, BACnetData.MSTP_MAC_Address);
             Assert.Equal(20, BACnetData.MSTP_Max_Master);
             string saved = File.ReadAllText(init);
+            Assert.Contains("UDP_Network_Card=bacbr0", saved);          // the adapter it loaded
             Assert.Contains("MSTP_Port=/dev/ttyBAC0", saved);
             Assert.Contains("MSTP_Baud=9600", saved);
 
