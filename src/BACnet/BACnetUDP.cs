@@ -349,6 +349,9 @@ namespace BACnet
                 int sndlen = sendbytes[3];              // B/IP length to send
                 int retries = 0;
                 byte expect;
+                // The sender goes to its own variable, so a packet from another host does not
+                // redirect the retries.
+                IPEndPoint sourceEP = new IPEndPoint(IPAddress.Any, 0);
                 timerUDP.Tick += new EventHandler(Timer_Tick);
                 while (retries < retry)                 // retry if no reply
                 {
@@ -364,11 +367,9 @@ namespace BACnet
                     {
                         Application.DoEvents();
                         // Replies arrive on SendUDP because the device answers the bound source
-                        // endpoint. The sender goes to its own variable, so a packet from another
-                        // host does not redirect the retries.
+                        // endpoint.
                         if (SendUDP.Client.Available > 0)
                         {
-                            IPEndPoint sourceEP = new IPEndPoint(IPAddress.Any, 0);
                             recvbytes = SendUDP.Receive(ref sourceEP);
 
                             pos = NPDU.Parse(recvbytes, 4);

@@ -150,7 +150,6 @@ namespace ConfigSOLMEVIA
                 DlgProperty.BinaryPriorityGrid.Visible = binary;
                 DlgProperty.PowerOnCombo.Visible = false;
                 DlgProperty.ValueText.Visible = !binary;
-                DlgProperty.ValueText.Enabled = !binary;
                 DlgProperty.UnitsCombo.Visible = false;
                 DlgProperty.AITypeCombo.Visible = false;
                 DlgProperty.NVDeviceIDText.Visible = false;

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using BACnet;
@@ -423,22 +425,22 @@ namespace ConfigSOLMEVIA.Tests
             Assert.StartsWith("Read Device Property Error (2)", form.StatusLabel.Text);
 
             // a packet from another host while a reply is awaited does not redirect the retries
-            using (var device = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse("10.47.208.1"), 47901)))
-            using (var other = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse("10.47.208.1"), 47902)))
+            using (var device = new UdpClient(new IPEndPoint(IPAddress.Parse("10.47.208.1"), 47901)))
+            using (var other = new UdpClient(new IPEndPoint(IPAddress.Parse("10.47.208.1"), 47902)))
             {
-                BACnetData.Devices.Add(new Device { Instance = 208066, ServerEP = (System.Net.IPEndPoint)device.Client.LocalEndPoint });
+                BACnetData.Devices.Add(new Device { Instance = 208066, ServerEP = (IPEndPoint)device.Client.LocalEndPoint });
                 BACnetData.DeviceIndex = BACnetData.Devices.Count - 1;
                 var counts = System.Threading.Tasks.Task.Run(() =>
                 {
-                    var from = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+                    var from = new IPEndPoint(IPAddress.Any, 0);
                     device.Client.ReceiveTimeout = 3000;
                     device.Receive(ref from);           // the first try
                     other.Send(new byte[] { 0x81, 0x0a, 0x00, 0x08, 0x01, 0x00, 0x10, 0x08 }, 8, from);     // a Who-Is
                     device.Client.ReceiveTimeout = 1000;
                     int tries = 1, stray = 0;
-                    try { while (true) { device.Receive(ref from); tries++; } } catch (System.Net.Sockets.SocketException) { }
+                    try { while (true) { device.Receive(ref from); tries++; } } catch (SocketException) { }
                     other.Client.ReceiveTimeout = 1;
-                    try { while (true) { other.Receive(ref from); stray++; } } catch (System.Net.Sockets.SocketException) { }
+                    try { while (true) { other.Receive(ref from); stray++; } } catch (SocketException) { }
                     return new[] { tries, stray };
                 });
                 Assert.Equal("", form.ReadDeviceProperty("Object Name", 77, -1));
@@ -446,7 +448,7 @@ namespace ConfigSOLMEVIA.Tests
             }
 
             // a device that does not answer fails the Device ID check
-            BACnetData.Devices.Add(new Device { Instance = 208077, ServerEP = new System.Net.IPEndPoint(System.Net.IPAddress.Parse("10.47.208.77"), 47808) });
+            BACnetData.Devices.Add(new Device { Instance = 208077, ServerEP = new IPEndPoint(IPAddress.Parse("10.47.208.77"), 47808) });
             DeviceList.Items.Add("0, 208077");
             Ui.ExpectMessage();
             Verify(208077);
