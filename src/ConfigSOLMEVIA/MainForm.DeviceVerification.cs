@@ -1,6 +1,6 @@
 #region Header
 //
-//  File:  MainForm.cs
+//  File:  MainForm.DeviceVerification.cs
 //
 //  Description: PCS Configuration & Commissioning Tool
 //
