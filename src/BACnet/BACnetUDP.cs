@@ -76,9 +76,8 @@ namespace BACnet
                     {
                         if (uip.IPv4Mask != null)
                         {
-                            byte[] upper = uip.IPv4Mask.GetAddressBytes();
                             // Only masks whose first octet is 255 are considered.
-                            if (upper[0] == 255)
+                            if (uip.IPv4Mask.GetAddressBytes()[0] == 255)
                             {
                                 bip = uip.Address.GetAddressBytes();
                                 mask = uip.IPv4Mask.GetAddressBytes();
@@ -161,7 +160,7 @@ namespace BACnet
         {
             for (int i = 0; i < BACnetData.Devices.Count; i++)        // bind device B/IP
             {
-                Device dev = (Device)BACnetData.Devices[i];
+                Device dev = BACnetData.Devices[i];
                 if (instance == dev.Instance)
                 {
                     devidx = i;

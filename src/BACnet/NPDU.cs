@@ -48,13 +48,13 @@ namespace BACnet
                 return -1;
             byte ctrl = buf[offset + 1];
             int pos = offset + 2;
-            if ((ctrl & 0x20) != 0)             // destination
+            if ((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.DestinationSpecified) != 0)             // destination
             {
                 if (pos + 3 > buf.Length)
                     return -1;
                 pos += 3 + buf[pos + 2];
             }
-            if ((ctrl & 0x08) != 0)             // source
+            if ((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.SourceSpecified) != 0)             // source
             {
                 if (pos + 3 > buf.Length)
                     return -1;
@@ -62,9 +62,9 @@ namespace BACnet
                 SLEN = buf[pos + 2];
                 pos += 3 + SLEN;
             }
-            if ((ctrl & 0x20) != 0)
+            if ((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.DestinationSpecified) != 0)
                 pos++;                          // hop count
-            if (((ctrl & 0x80) != 0) || (pos >= buf.Length))
+            if (((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.NetworkLayerMessage) != 0) || (pos >= buf.Length))
                 return -1;
             return pos;
         }
