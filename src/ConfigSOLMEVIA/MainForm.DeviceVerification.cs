@@ -27,11 +27,10 @@ namespace ConfigSOLMEVIA
         /// </summary>
         private void VerifyDeviceIDBtn_Click(object sender, EventArgs e)
         {
-            int parenthesis;
-            int p1;
+            int idStart;
+            int idEnd;
             int intDeviceID;
 
-            string strIPAddress = PCIPAddressText.Text;
             string strDeviceID = SubDevice.DeviceIDText.Text;
 
             ObjectList.Items.Clear();
@@ -54,11 +53,11 @@ namespace ConfigSOLMEVIA
             strDeviceID = ReadDeviceProperty("Device ID", (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_OBJECT_IDENTIFIER, -1);
             if (CheckDeviceID(strDeviceID))
             {
-                parenthesis = strDeviceID.IndexOf(' ') + 1;
-                p1 = strDeviceID.IndexOf(')');
-                if (p1 > parenthesis)
+                idStart = strDeviceID.IndexOf(' ') + 1;
+                idEnd = strDeviceID.IndexOf(')');
+                if (idEnd > idStart)
                 {
-                    intDeviceID = Convert.ToInt32(strDeviceID.Substring(parenthesis, p1 - parenthesis));
+                    intDeviceID = Convert.ToInt32(strDeviceID.Substring(idStart, idEnd - idStart));
                     if ((intDeviceID >= 1) && (intDeviceID <= 4194303))
                     {
                         strDeviceID += " Ok";
@@ -206,39 +205,39 @@ namespace ConfigSOLMEVIA
                 // from the device.
                 if (DeviceRTOS)
                 {
-                    strDeviceID = ReadDeviceProperty("Analog Input Count", 177, 0, true);
+                    strDeviceID = ReadDeviceProperty("Analog Input Count", 177, (int)BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_ANALOG_INPUT, true);
                     // Convert.ToInt16 throws on any reply that is not numeric or does not fit in a
                     // short. Only the empty string falls back to the table.
                     AnalogInputCount = (strDeviceID == "") ? Convert.ToInt16(AnalogInputSize[DeviceSelect]) : Convert.ToInt16(strDeviceID);
                     for (int i = 0; i < AnalogInputCount; i++)
                         BACnetData.AIObjectIDs.Add((UInt32)i);
 
-                    strDeviceID = ReadDeviceProperty("Analog Output Count", 177, 1, true);
+                    strDeviceID = ReadDeviceProperty("Analog Output Count", 177, (int)BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_ANALOG_OUTPUT, true);
                     AnalogOutputCount = (strDeviceID == "") ? Convert.ToInt16(AnalogOutputSize[DeviceSelect]) : Convert.ToInt16(strDeviceID);
                     for (int i = 0; i < AnalogOutputCount; i++)
                         BACnetData.AOObjectIDs.Add((UInt32)i);
 
-                    strDeviceID = ReadDeviceProperty("Analog Value Count", 177, 2, true);
+                    strDeviceID = ReadDeviceProperty("Analog Value Count", 177, (int)BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_ANALOG_VALUE, true);
                     AnalogValueCount = (strDeviceID == "") ? Convert.ToInt16(AnalogValueSize[DeviceSelect]) : Convert.ToInt16(strDeviceID);
                     for (int i = 0; i < AnalogValueCount; i++)
                         BACnetData.AVObjectIDs.Add((UInt32)i);
 
-                    strDeviceID = ReadDeviceProperty("Binary Input Count", 177, 3, true);
+                    strDeviceID = ReadDeviceProperty("Binary Input Count", 177, (int)BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_INPUT, true);
                     BinaryInputCount = (strDeviceID == "") ? Convert.ToInt16(BinaryInputSize[DeviceSelect]) : Convert.ToInt16(strDeviceID);
                     for (int i = 0; i < BinaryInputCount; i++)
                         BACnetData.BIObjectIDs.Add((UInt32)i);
 
-                    strDeviceID = ReadDeviceProperty("Binary Output Count", 177, 4, true);
+                    strDeviceID = ReadDeviceProperty("Binary Output Count", 177, (int)BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, true);
                     BinaryOutputCount = (strDeviceID == "") ? Convert.ToInt16(BinaryOutputSize[DeviceSelect]) : Convert.ToInt16(strDeviceID);
                     for (int i = 0; i < BinaryOutputCount; i++)
                         BACnetData.BOObjectIDs.Add((UInt32)i);
 
-                    strDeviceID = ReadDeviceProperty("Binary Value Count", 177, 5, true);
+                    strDeviceID = ReadDeviceProperty("Binary Value Count", 177, (int)BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_VALUE, true);
                     BinaryValueCount = (strDeviceID == "") ? Convert.ToInt16(BinaryValueSize[DeviceSelect]) : Convert.ToInt16(strDeviceID);
                     for (int i = 0; i < BinaryValueCount; i++)
                         BACnetData.BVObjectIDs.Add((UInt32)i);
 
-                    strDeviceID = ReadDeviceProperty("Network Variable Count", 177, 201, true);
+                    strDeviceID = ReadDeviceProperty("Network Variable Count", 177, (int)BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_NETWORK_VARIABLE, true);
                     NetworkVariableCount = (strDeviceID == "") ? Convert.ToInt16(NetworkVariableSize[DeviceSelect]) : Convert.ToInt16(strDeviceID);
                     for (int i = 0; i < NetworkVariableCount; i++)
                         BACnetData.NVObjectIDs.Add((UInt32)i);
@@ -643,45 +642,45 @@ namespace ConfigSOLMEVIA
             string str;
             string s;
 
-            // These are the loop limits for binary outputs (u1), binary values (u2), analog values
-            // (u3) and network variables (u4). They stay 0 for models not listed below, so those
+            // These are the loop limits for binary outputs, binary values, analog values and
+            // network variables. They stay 0 for models not listed below, so those
             // models skip the loops and only receive the fixed analog-input and analog-output
             // writes.
-            int u1 = 0;
-            int u2 = 0;
-            int u3 = 0;
-            int u4 = 0;
+            int boLimit = 0;
+            int bvLimit = 0;
+            int avLimit = 0;
+            int nvLimit = 0;
 
             if (DeviceSelect == 1)
             {
-                u1 = 8;
-                u2 = 12;
+                boLimit = 8;
+                bvLimit = 12;
             }
 
             if (DeviceSelect == 3)
             {
-                u1 = 6;
+                boLimit = 6;
                 // On RTOS devices, the counts reported by the device replace the fixed defaults,
                 // but only when they are above zero.
-                u2 = (DeviceRTOS && (BinaryValueCount > 0)) ? BinaryValueCount : 12;
-                u3 = (DeviceRTOS && (AnalogValueCount > 0)) ? AnalogValueCount : 16;
-                u4 = 20;
+                bvLimit = (DeviceRTOS && (BinaryValueCount > 0)) ? BinaryValueCount : 12;
+                avLimit = (DeviceRTOS && (AnalogValueCount > 0)) ? AnalogValueCount : 16;
+                nvLimit = 20;
             }
 
             if (DeviceSelect == 7)
             {
-                u1 = 4;
-                u2 = (DeviceRTOS && (BinaryValueCount > 0)) ? BinaryValueCount : 12;
-                u3 = (DeviceRTOS && (AnalogValueCount > 0)) ? AnalogValueCount : 16;
-                u4 = 20;
+                boLimit = 4;
+                bvLimit = (DeviceRTOS && (BinaryValueCount > 0)) ? BinaryValueCount : 12;
+                avLimit = (DeviceRTOS && (AnalogValueCount > 0)) ? AnalogValueCount : 16;
+                nvLimit = 20;
             }
 
             if (DeviceSelect == 8)
             {
-                u1 = 4;
-                u2 = (DeviceRTOS && (BinaryValueCount > 0)) ? BinaryValueCount : 12;
-                u3 = (DeviceRTOS && (AnalogValueCount > 0)) ? AnalogValueCount : 16;
-                u4 = 20;
+                boLimit = 4;
+                bvLimit = (DeviceRTOS && (BinaryValueCount > 0)) ? BinaryValueCount : 12;
+                avLimit = (DeviceRTOS && (AnalogValueCount > 0)) ? AnalogValueCount : 16;
+                nvLimit = 20;
             }
 
             // Sent first, when requested, so the device-level defaults are reset before any object
@@ -697,7 +696,7 @@ namespace ConfigSOLMEVIA
                 }
             }
 
-            for (int i = 0; i < u1; i++)
+            for (int i = 0; i < boLimit; i++)
             {
                 // The index is formatted as two hex digits, so each block holds at most 256
                 // entries. A count above 255 would give a three-digit index and a longer code.
@@ -710,7 +709,7 @@ namespace ConfigSOLMEVIA
                 }
             }
 
-            for (int i = 0; i < u2; i++)
+            for (int i = 0; i < bvLimit; i++)
             {
                 str = "03" + i.ToString("X2");
                 s = "Write Binary Values Defaults " + str;
@@ -771,7 +770,7 @@ namespace ConfigSOLMEVIA
                     return;
                 }
 
-                for (int i = 0; i < u3; i++)
+                for (int i = 0; i < avLimit; i++)
                 {
                     str = "08" + i.ToString("X2");
                     s = "Write Analog Values Defaults " + str;
@@ -782,7 +781,7 @@ namespace ConfigSOLMEVIA
                     }
                 }
 
-                for (int i = 0; i < u4; i++)
+                for (int i = 0; i < nvLimit; i++)
                 {
                     str = "09" + i.ToString("X2");
                     s = "Write Network Variables Defaults " + str;
@@ -861,8 +860,7 @@ namespace ConfigSOLMEVIA
             }
             else
             {
-                string str = "Ready to re-create Device List ?";
-                if (MessageBox.Show(str, "Confirm", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show("Ready to re-create Device List ?", "Confirm", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     CreateDeviceList();
             }
             SaveINIFile();

@@ -12,9 +12,9 @@ namespace ConfigSOLMEVIA
 	public partial class MainForm : System.Windows.Forms.Form
 	{
 		// device specific extended properties
-		private const BACnetEnums.BACNET_PROPERTY_ID PROP_OUTPUT_MODE = (BACnetEnums.BACNET_PROPERTY_ID) 9720;
-		private const BACnetEnums.BACNET_PROPERTY_ID PROP_OUTPUT_DEFAULT = (BACnetEnums.BACNET_PROPERTY_ID) 9721;
-		private const BACnetEnums.BACNET_PROPERTY_ID PROP_OUTPUT_CHARACTERISTICS = (BACnetEnums.BACNET_PROPERTY_ID) 9820;
+		private const BACnetEnums.BACNET_PROPERTY_ID PROP_OUTPUT_MODE = BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE;
+		private const BACnetEnums.BACNET_PROPERTY_ID PROP_OUTPUT_DEFAULT = BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE;
+		private const BACnetEnums.BACNET_PROPERTY_ID PROP_OUTPUT_CHARACTERISTICS = BACnetEnums.BACNET_PROPERTY_ID.PROP_AI_AI_TYPE;
 
 		public void ShowSubAnalogValue()
 		{
@@ -130,9 +130,7 @@ namespace ConfigSOLMEVIA
 			// "Analog Output 3 (Room)" whose third word is the instance.
 			var words = row.Cells[0].Value.ToString().Split( ' ' );
 
-			int oi = Convert.ToInt32( words.Length >= 3 ? words[2] : words[0] );
-
-			return oi;
+			return Convert.ToInt32( words.Length >= 3 ? words[2] : words[0] );
 		}
 
 		private void UpdateGrid( BACnetEnums.BACNET_OBJECT_TYPE objtype, Property property, DataGridViewCell cell, Int32 col )
@@ -397,9 +395,7 @@ namespace ConfigSOLMEVIA
 
 						cell = row.Cells[col];
 
-						Property p = Properties[i];
-
-						UpdateGrid( objtype, p, cell, col );
+						UpdateGrid( objtype, Properties[i], cell, col );
   					}
 				}
 				else
@@ -436,12 +432,12 @@ namespace ConfigSOLMEVIA
 
 			char[] delimiterChars = { ' ' };
 
-			// setvalue is space separated: word 0 is the array index, word 2 the data tag number,
+			// setvalue is space separated: word 0 is the priority, word 2 the data tag number,
 			// and word 3 onward the value. Leading spaces are trimmed first, so a padded entry
-			// still puts the index in word 0; fewer than three words throws when word 2 is read.
+			// still puts the priority in word 0; fewer than three words throws when word 2 is read.
 			var words = setvalue.TrimStart(delimiterChars).Split(delimiterChars);
 
-			Int16 setindex = Convert.ToInt16( words[0] );
+			Int16 priority = Convert.ToInt16( words[0] );
 
 			Property prop = new Property();
 
@@ -488,7 +484,7 @@ namespace ConfigSOLMEVIA
 			// Write Requested Property to Device Object
 			//
 
-			if (BACStack.SendWriteProperty( BACnetData.DeviceIndex, objtype, (uint) objint, (BACnetEnums.BACNET_PROPERTY_ID) propid, prop, setindex, -1 ))
+			if (BACStack.SendWriteProperty( BACnetData.DeviceIndex, objtype, (uint) objint, (BACnetEnums.BACNET_PROPERTY_ID) propid, prop, priority, -1 ))
 			{
 				// The written value is read back into the same cell, so the grid shows what the
 				// device accepted, not what was typed.
@@ -549,7 +545,7 @@ namespace ConfigSOLMEVIA
 			StatusLabel.Text = "Idle";
 		}
 
-		public void WriteDefaultProperty( BACnetEnums.BACNET_OBJECT_TYPE objtype, Int32 prop, string setvalue, DataGridView grid, Int32 col )
+		public void WriteDefaultProperty( BACnetEnums.BACNET_OBJECT_TYPE objtype, Int32 propid, string setvalue, DataGridView grid, Int32 col )
 		{
 			StatusLabel.Text = "Writing Default Property ...";
 
@@ -559,8 +555,8 @@ namespace ConfigSOLMEVIA
 
 			row = GetGridRow( grid );
 
-			// The default type goes in the last argument of the write, while the array index is
-			// -1; ordinary writes have these the other way round.
+			// The default type goes in the last argument of the write, the array index, while the
+			// priority is -1; ordinary writes have these the other way round.
 			Int32 defaulttype = (int) row.Tag;
 
 			// Write the Property
@@ -575,9 +571,9 @@ namespace ConfigSOLMEVIA
 			// Write Requested Property to Device Object
 			//
 
-			if (BACStack.SendWriteProperty( BACnetData.DeviceIndex, objtype, (uint) 0, (BACnetEnums.BACNET_PROPERTY_ID) prop, property, -1, defaulttype ))
+			if (BACStack.SendWriteProperty( BACnetData.DeviceIndex, objtype, (uint) 0, (BACnetEnums.BACNET_PROPERTY_ID) propid, property, -1, defaulttype ))
 			{
-				ReadDefaultProperty( objtype, prop, grid, col );
+				ReadDefaultProperty( objtype, propid, grid, col );
 			}
 			else
 			{
@@ -601,7 +597,7 @@ namespace ConfigSOLMEVIA
 
 			var words = setvalue.TrimStart(delimiterChars).Split(delimiterChars);
 
-			Int16 setindex = Convert.ToInt16( words[0] );
+			Int16 priority = Convert.ToInt16( words[0] );
 
 			Property prop = new Property();
 
@@ -629,7 +625,7 @@ namespace ConfigSOLMEVIA
 			// Write Requested Property to Device Object
 			//
 
-			if (BACStack.SendWriteProperty( BACnetData.DeviceIndex, (BACnetEnums.BACNET_OBJECT_TYPE) objtype, (uint) 0, (BACnetEnums.BACNET_PROPERTY_ID) propid, prop, setindex, -1 ))
+			if (BACStack.SendWriteProperty( BACnetData.DeviceIndex, (BACnetEnums.BACNET_OBJECT_TYPE) objtype, (uint) 0, (BACnetEnums.BACNET_PROPERTY_ID) propid, prop, priority, -1 ))
 			{
 			}
 			else
@@ -673,17 +669,17 @@ namespace ConfigSOLMEVIA
 		{
 			StatusLabel.Text = "Reading Device Property " + name + " ...";
 
-			int devdev = BACnetData.DeviceIndex;
+			int deviceidx = BACnetData.DeviceIndex;
 
-			// DeviceIndex is range-checked before Devices[devdev] is used; out of range gives ""
+			// DeviceIndex is range-checked before Devices[deviceidx] is used; out of range gives ""
 			// and error (1).
-			if (devdev >= 0 && devdev < BACnetData.Devices.Count)
+			if (deviceidx >= 0 && deviceidx < BACnetData.Devices.Count)
 			{
 				Properties.Clear();
 				Properties.Add( new Property( (BACnetEnums.BACNET_PROPERTY_ID) propid ) );
 
 				BACnetData.ReadProperties.Clear();
-				if (BACStack.SendReadProperty( devdev, BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_DEVICE, BACnetData.Devices[devdev].Instance, Properties, arrayidx, false ))
+				if (BACStack.SendReadProperty( deviceidx, BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_DEVICE, BACnetData.Devices[deviceidx].Instance, Properties, arrayidx, false ))
 				{
 					ShowPacketRetryCount();
 
@@ -695,7 +691,7 @@ namespace ConfigSOLMEVIA
 				{
 					// With bypass set, a failed read leaves the status showing "Reading Device
 					// Property ...".
-					if (bypass == false) StatusLabel.Text = "Read Device Property Error (2): " + name;;
+					if (bypass == false) StatusLabel.Text = "Read Device Property Error (2): " + name;
 
 					ShowPacketRetryCount();
 
@@ -719,11 +715,11 @@ namespace ConfigSOLMEVIA
 		{
 			StatusLabel.Text = "Writing Device Property " + name + " ...";
 
-			int devdev = BACnetData.DeviceIndex;
+			int deviceidx = BACnetData.DeviceIndex;
 
 			// Write the Property
 
-			if (devdev >= 0 && devdev < BACnetData.Devices.Count)
+			if (deviceidx >= 0 && deviceidx < BACnetData.Devices.Count)
 			{
 				Property property = new Property();
 
@@ -736,7 +732,7 @@ namespace ConfigSOLMEVIA
 						property.ValueBool = value.ToUpper() == "TRUE" ? true : false;
 						break;
 
-					case 2:	// int
+					case BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_UNSIGNED:	// int
 						property.Tag = BACnetEnums.BACNET_APPLICATION_TAG.BACNET_APPLICATION_TAG_UNSIGNED_INT;
 						property.ValueUInt = Convert.ToUInt32(value);
 						break;
@@ -755,7 +751,7 @@ namespace ConfigSOLMEVIA
 						property.ValueString = value;
 						break;
 
-					case 12:	// ObjectID
+					case BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_OBJECT_ID:	// ObjectID
 						property.Tag = BACnetEnums.BACNET_APPLICATION_TAG.BACNET_APPLICATION_TAG_OBJECT_ID;
 						// Expects a one-digit object type, one separator character, then the
 						// instance, e.g. "8:1234" gives type 8 and instance 1234. A type of two or
@@ -774,7 +770,7 @@ namespace ConfigSOLMEVIA
 				// Write Requested Property to Device Object
 				//
 
-				if (BACStack.SendWriteProperty( devdev, BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_DEVICE, BACnetData.Devices[devdev].Instance, (BACnetEnums.BACNET_PROPERTY_ID) propid, property, -1, arrayidx))
+				if (BACStack.SendWriteProperty( deviceidx, BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_DEVICE, BACnetData.Devices[deviceidx].Instance, (BACnetEnums.BACNET_PROPERTY_ID) propid, property, -1, arrayidx))
 				{
 					ShowPacketRetryCount();
 

@@ -545,14 +545,12 @@ namespace ConfigSOLMEVIA
             char[] separators = new char[] { '=' };
             string[] parts;
             string line;
-            FileInfo info;
             StreamReader reader = null;
             int i;
 
             if (File.Exists(InitFileName))
             {
-                info = new FileInfo(InitFileName);
-                reader = info.OpenText();
+                reader = new FileInfo(InitFileName).OpenText();
                 try
                 {
                     while (!reader.EndOfStream)
@@ -612,13 +610,11 @@ namespace ConfigSOLMEVIA
         /// </summary>
         private void SaveINIFile()
         {
-            FileInfo info;
             StreamWriter writer = null;
 
             try
             {
-                info = new FileInfo(InitFileName);
-                writer = info.CreateText();
+                writer = new FileInfo(InitFileName).CreateText();
             }
             catch
             {

@@ -55,12 +55,12 @@ namespace ConfigSOLMEVIA
             // row template gives 22 * 17 = 374 pixels, so all levels show without scrolling.
             AnalogPriorityGrid.Height = AnalogPriorityGrid.RowTemplate.Height * (16 + 1);
             BinaryPriorityGrid.Height = BinaryPriorityGrid.RowTemplate.Height * (16 + 1);
-            labelColFont = new Font(AnalogPriorityGrid.Font, FontStyle.Bold);
+            analogColFont = new Font(AnalogPriorityGrid.Font, FontStyle.Bold);
             // Bold font for column 0 of each grid, where the "**" change marker appears.
             binaryColFont = new Font(AnalogPriorityGrid.Font, FontStyle.Bold);
             for (int i = 0; i < 16; i++)
             {
-                AnalogPriorityGrid.Rows[i].Cells[0].Style.Font = labelColFont;
+                AnalogPriorityGrid.Rows[i].Cells[0].Style.Font = analogColFont;
                 BinaryPriorityGrid.Rows[i].Cells[0].Style.Font = binaryColFont;
                 if (i == 0)
                 {
@@ -80,7 +80,7 @@ namespace ConfigSOLMEVIA
             }
         }
 
-        private Font labelColFont;
+        private Font analogColFont;
         private Font binaryColFont;
 
         protected override void Dispose(bool disposing)
@@ -91,7 +91,7 @@ namespace ConfigSOLMEVIA
             }
             if (disposing)
             {
-                labelColFont.Dispose();
+                analogColFont.Dispose();
                 binaryColFont.Dispose();
             }
             base.Dispose(disposing);
@@ -151,8 +151,7 @@ namespace ConfigSOLMEVIA
                         row.Cells[0].Value = "";
                         chk = (DataGridViewCheckBoxCell)row.Cells[2];
                         chk.Value = PriArray.Values[i].Null;
-                        DataGridViewCell cell = row.Cells[3];
-                        cell.Value = PriArray.Values[i].Number;
+                        row.Cells[3].Value = PriArray.Values[i].Number;
                     }
                 }
                 Editing = true;
@@ -248,10 +247,9 @@ namespace ConfigSOLMEVIA
                 }
                 if (e.ColumnIndex == 3)
                 {
-                    DataGridViewCell cell = AnalogPriorityGrid.Rows[e.RowIndex].Cells[3];
                     // The analog value column is a text column, so the cell value is stored in
                     // string form.
-                    PriArray.Values[e.RowIndex].Number = cell.Value.ToString();
+                    PriArray.Values[e.RowIndex].Number = AnalogPriorityGrid.Rows[e.RowIndex].Cells[3].Value.ToString();
                 }
             }
         }
