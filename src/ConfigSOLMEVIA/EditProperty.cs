@@ -75,8 +75,8 @@ namespace ConfigSOLMEVIA
 					// The write string has four space-separated fields: priority, an index of -1,
 					// a tag code, then the value. Here priority 0 is used for a non-commandable
 					// property, and tag 7 carries the text.
-					string sPri = " 0 -1 7 " + DlgProperty.ObjectNameText.Text;
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_DESCRIPTION, sPri, grid, col);
+					string sVal = " 0 -1 7 " + DlgProperty.ObjectNameText.Text;
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_DESCRIPTION, sVal, grid, col);
 				}
 			}
 		}
@@ -296,8 +296,8 @@ namespace ConfigSOLMEVIA
 				if (DlgProperty.ShowDialog() == DialogResult.OK)
 				{
 					// Priority 0 with tag 4 writes a real value; the text is passed as typed.
-					string sPri = " 0 -1 4 " + DlgProperty.ValueText.Text;
-					Main.WriteProperty(otype, (int)prop, sPri, grid, col);
+					string sVal = " 0 -1 4 " + DlgProperty.ValueText.Text;
+					Main.WriteProperty(otype, (int)prop, sVal, grid, col);
 				}
 			}
 		}
@@ -344,34 +344,34 @@ namespace ConfigSOLMEVIA
 
 				if (DlgProperty.ShowDialog() == DialogResult.OK)
 				{
-					string sPri;
+					string sVal;
 					// Combo positions map to enumerated unit codes; index 0 and any unmatched
 					// index fall to the default code.
 					switch (DlgProperty.UnitsCombo.SelectedIndex)
 					{
-						case 1: sPri = " 0 -1 9 2 "; break;		// Percent
-						case 2: sPri = " 0 -1 9 3 "; break;		// Part per million
-						case 3: sPri = " 0 -1 9 4 "; break;		// Part per billion
-						case 4: sPri = " 0 -1 9 5 "; break;		// Celsius
-						case 5: sPri = " 0 -1 9 27 "; break;	// No units
-						case 6: sPri = " 0 -1 9 129 "; break;	// People
-						case 7: sPri = " 0 -1 9 29 "; break;	// % relative humidity
-						case 8: sPri = " 0 -1 9 37 "; break;	// Watt
-						case 9: sPri = " 0 -1 9 41 "; break;	// Amp
-						case 10: sPri = " 0 -1 9 53 "; break;	// Volt
-						case 11: sPri = " 0 -1 9 54 "; break;	// Square feet
-						case 12: sPri = " 0 -1 9 55 "; break;	// Square Meters
-						case 13: sPri = " 0 -1 9 62 "; break;	// Kilowatts
-						case 14: sPri = " 0 -1 9 72 "; break;	// Joules
-						case 15: sPri = " 0 -1 9 73 "; break;	// Kilojoules
-						case 16: sPri = " 0 -1 9 87 "; break;	// Cubic feet
-						case 17: sPri = " 0 -1 9 88 "; break;	// Cubic Meters
-						case 18: sPri = " 0 -1 9 96 "; break;	// Volts AC
-						case 19: sPri = " 0 -1 9 98 "; break;	// Kilovolts
-						default: sPri = " 0 -1 9 95 "; break;	// No units
+						case 1: sVal = " 0 -1 9 2 "; break;		// Percent
+						case 2: sVal = " 0 -1 9 3 "; break;		// Part per million
+						case 3: sVal = " 0 -1 9 4 "; break;		// Part per billion
+						case 4: sVal = " 0 -1 9 5 "; break;		// Celsius
+						case 5: sVal = " 0 -1 9 27 "; break;	// No units
+						case 6: sVal = " 0 -1 9 129 "; break;	// People
+						case 7: sVal = " 0 -1 9 29 "; break;	// % relative humidity
+						case 8: sVal = " 0 -1 9 37 "; break;	// Watt
+						case 9: sVal = " 0 -1 9 41 "; break;	// Amp
+						case 10: sVal = " 0 -1 9 53 "; break;	// Volt
+						case 11: sVal = " 0 -1 9 54 "; break;	// Square feet
+						case 12: sVal = " 0 -1 9 55 "; break;	// Square Meters
+						case 13: sVal = " 0 -1 9 62 "; break;	// Kilowatts
+						case 14: sVal = " 0 -1 9 72 "; break;	// Joules
+						case 15: sVal = " 0 -1 9 73 "; break;	// Kilojoules
+						case 16: sVal = " 0 -1 9 87 "; break;	// Cubic feet
+						case 17: sVal = " 0 -1 9 88 "; break;	// Cubic Meters
+						case 18: sVal = " 0 -1 9 96 "; break;	// Volts AC
+						case 19: sVal = " 0 -1 9 98 "; break;	// Kilovolts
+						default: sVal = " 0 -1 9 95 "; break;	// No units
 					}
 
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_UNITS, sPri, grid, col);
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_UNITS, sVal, grid, col);
 				}
 			}
 		}
@@ -445,20 +445,20 @@ namespace ConfigSOLMEVIA
 
 				if (DlgProperty.ShowDialog() == DialogResult.OK)
 				{
-					string sPri = "";
+					string sVal = "";
 					if (Main.DeviceSelect == 3 || Main.DeviceSelect == 7)		// D100 or D150A
 					{
 						switch (DlgProperty.AITypeCombo.SelectedIndex)
 						{
-							case 0: sPri = " 0 -1 9 0 "; break;		// 0-10 volts
-							case 1: sPri = " 0 -1 9 1 "; break;		// 0-5 volts
-							case 2: sPri = " 0 -1 9 2 "; break;		//  NTC10K
-							case 3: sPri = " 0 -1 9 3 "; break;		//  NTC10K, Table
-							case 4: sPri = " 0 -1 9 4 "; break;		//  4-20 mA
-							case 5: sPri = " 0 -1 9 5 "; break;		//  4-20 mA, Formula
-							case 6: sPri = " 0 -1 9 6 "; break;		//  Ni1000
-							case 7: sPri = " 0 -1 9 7 "; break;		//  Ni1000, Table
-							case 8: sPri = " 0 -1 9 8 "; break;		//  Dry Contact
+							case 0: sVal = " 0 -1 9 0 "; break;		// 0-10 volts
+							case 1: sVal = " 0 -1 9 1 "; break;		// 0-5 volts
+							case 2: sVal = " 0 -1 9 2 "; break;		//  NTC10K
+							case 3: sVal = " 0 -1 9 3 "; break;		//  NTC10K, Table
+							case 4: sVal = " 0 -1 9 4 "; break;		//  4-20 mA
+							case 5: sVal = " 0 -1 9 5 "; break;		//  4-20 mA, Formula
+							case 6: sVal = " 0 -1 9 6 "; break;		//  Ni1000
+							case 7: sVal = " 0 -1 9 7 "; break;		//  Ni1000, Table
+							case 8: sVal = " 0 -1 9 8 "; break;		//  Dry Contact
 							// Returns without writing when no entry is selected (index -1).
 							default: return;
 						}
@@ -467,15 +467,15 @@ namespace ConfigSOLMEVIA
 					{
 						switch (DlgProperty.AITypeCombo.SelectedIndex)
 						{
-							case 0: sPri = " 0 -1 9 0 "; break;		// PT1000
-							case 1: sPri = " 0 -1 9 1 "; break;		// NTC10K
-							case 2: sPri = " 0 -1 9 2 "; break;		// 0-10 volts
-							case 3: sPri = " 0 -1 9 3 "; break;		// 4-20 mA
-							case 4: sPri = " 0 -1 9 4 "; break;		// Dry Contact
+							case 0: sVal = " 0 -1 9 0 "; break;		// PT1000
+							case 1: sVal = " 0 -1 9 1 "; break;		// NTC10K
+							case 2: sVal = " 0 -1 9 2 "; break;		// 0-10 volts
+							case 3: sVal = " 0 -1 9 3 "; break;		// 4-20 mA
+							case 4: sVal = " 0 -1 9 4 "; break;		// Dry Contact
 							default: return;
 						}
 					}
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_AI_AI_TYPE, sPri, grid, col);
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_AI_AI_TYPE, sVal, grid, col);
 				}
 			}
 		}
@@ -523,8 +523,8 @@ namespace ConfigSOLMEVIA
 					// The combo index is written directly as the enumerated value, so item order
 					// must match the codes; with no entry chosen (index -1) nothing is written.
 					if (DlgProperty.PowerOnCombo.SelectedIndex < 0) return;
-					string sPri = " 0 -1 9 " + DlgProperty.PowerOnCombo.SelectedIndex.ToString();
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE, sPri, grid, col);
+					string sVal = " 0 -1 9 " + DlgProperty.PowerOnCombo.SelectedIndex.ToString();
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE, sVal, grid, col);
 				}
 			}
 		}
@@ -571,8 +571,8 @@ namespace ConfigSOLMEVIA
 
 				if (DlgProperty.ShowDialog() == DialogResult.OK)
 				{
-					string sPri = " 0 -1 9 " + (DlgProperty.ActiveCheck.Checked ? "1" : "0");
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE, sPri, grid, col);
+					string sVal = " 0 -1 9 " + (DlgProperty.ActiveCheck.Checked ? "1" : "0");
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE, sVal, grid, col);
 				}
 			}
 		}
@@ -619,8 +619,8 @@ namespace ConfigSOLMEVIA
 				{
 					// Tag 2 sends the typed text as an unsigned integer with no check that it is
 					// numeric.
-					string sPri = " 0 -1 2 " + DlgProperty.NVDeviceIDText.Text;
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_REMOTE_DEVICE_ID, sPri, grid, col);
+					string sVal = " 0 -1 2 " + DlgProperty.NVDeviceIDText.Text;
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_REMOTE_DEVICE_ID, sVal, grid, col);
 				}
 			}
 		}
@@ -665,7 +665,7 @@ namespace ConfigSOLMEVIA
 
 				if (DlgProperty.ShowDialog() == DialogResult.OK)
 				{
-					string sPri;
+					string sVal;
 					char cType = ' ';
 					switch (DlgProperty.NVObjectTypeCombo.SelectedIndex)
 					{
@@ -681,8 +681,8 @@ namespace ConfigSOLMEVIA
 					// A space means nothing was selected, so no write is made.
 					if (cType == ' ') return;
 					
-					sPri = " 0 -1 9 " + cType;
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_REMOTE_OBJECT_TYPE, sPri, grid, col);
+					sVal = " 0 -1 9 " + cType;
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_REMOTE_OBJECT_TYPE, sVal, grid, col);
 				}
 			}
 		}
@@ -727,8 +727,8 @@ namespace ConfigSOLMEVIA
 
 				if (DlgProperty.ShowDialog() == DialogResult.OK)
 				{
-					string sPri = " 0 -1 2 " + DlgProperty.NVObjectInstanceText.Text;
-					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_REMOTE_OBJECT_INSTANCE, sPri, grid, col);
+					string sVal = " 0 -1 2 " + DlgProperty.NVObjectInstanceText.Text;
+					Main.WriteProperty(otype, (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_REMOTE_OBJECT_INSTANCE, sVal, grid, col);
 				}
 			}
 		}

@@ -20,15 +20,15 @@ namespace ConfigSOLMEVIA
         /// These property numbers are outside the standard property list. They are read and written
         /// through the same calls as the standard IDs, cast to BACNET_PROPERTY_ID where needed.
         /// </summary>
-        private const int PropPowerOnValue = 9720;
-        private const int PropInitializeValue = 9721;
+        private const int PropPowerOnValue = (int)BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE;
+        private const int PropInitializeValue = (int)BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE;
         private const int PropDefaultMinValue = 9800;
         private const int PropDefaultMaxValue = 9801;
         private const int PropDefaultScale = 9802;
-        private const int PropAnalogInputType = 9820;
-        private const int PropRemoteDeviceId = 8001;
-        private const int PropRemoteObjectType = 8002;
-        private const int PropRemoteObjectInstance = 8003;
+        private const int PropAnalogInputType = (int)BACNET_PROPERTY_ID.PROP_AI_AI_TYPE;
+        private const int PropRemoteDeviceId = (int)BACNET_PROPERTY_ID.PROP_REMOTE_DEVICE_ID;
+        private const int PropRemoteObjectType = (int)BACNET_PROPERTY_ID.PROP_REMOTE_OBJECT_TYPE;
+        private const int PropRemoteObjectInstance = (int)BACNET_PROPERTY_ID.PROP_REMOTE_OBJECT_INSTANCE;
 
         public SolmeviaConfigForm()
         {
@@ -935,23 +935,23 @@ namespace ConfigSOLMEVIA
                     EditPropertyDescription(BACNET_OBJECT_TYPE.OBJECT_ANALOG_INPUT, AnalogInputGrid, col);
                     break;
                 case 3:
-                    EditPropertyAnalogData("Minimum", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_MINIMUM_VALUE,
+                    EditPropertyAnalogData("Minimum", BACNET_PROPERTY_ID.PROP_MINIMUM_VALUE,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_INPUT, AnalogInputGrid, col);
                     break;
                 case 4:
-                    EditPropertyAnalogData("Maximum", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_MAXIMUM_VALUE,
+                    EditPropertyAnalogData("Maximum", BACNET_PROPERTY_ID.PROP_MAXIMUM_VALUE,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_INPUT, AnalogInputGrid, col);
                     break;
                 case 5:
-                    EditPropertyAnalogData("Offset", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_ADJUST_VALUE,
+                    EditPropertyAnalogData("Offset", BACNET_PROPERTY_ID.PROP_ADJUST_VALUE,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_INPUT, AnalogInputGrid, col);
                     break;
                 case 6:
-                    EditPropertyAnalogData("Scale", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_SCALE,
+                    EditPropertyAnalogData("Scale", BACNET_PROPERTY_ID.PROP_SCALE,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_INPUT, AnalogInputGrid, col);
                     break;
                 case 7:
-                    EditPropertyAnalogData("COV Increment", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_COV_INCREMENT,
+                    EditPropertyAnalogData("COV Increment", BACNET_PROPERTY_ID.PROP_COV_INCREMENT,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_INPUT, AnalogInputGrid, col);
                     break;
                 case 8:
@@ -1056,19 +1056,19 @@ namespace ConfigSOLMEVIA
                     EditPropertyPresentValue(BACNET_OBJECT_TYPE.OBJECT_ANALOG_OUTPUT, AnalogOutputGrid, col, false);
                     break;
                 case 3:
-                    EditPropertyAnalogData("Minimum", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_MINIMUM_VALUE,
+                    EditPropertyAnalogData("Minimum", BACNET_PROPERTY_ID.PROP_MINIMUM_VALUE,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_OUTPUT, AnalogOutputGrid, col);
                     break;
                 case 4:
-                    EditPropertyAnalogData("Maximum", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_MAXIMUM_VALUE,
+                    EditPropertyAnalogData("Maximum", BACNET_PROPERTY_ID.PROP_MAXIMUM_VALUE,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_OUTPUT, AnalogOutputGrid, col);
                     break;
                 case 5:
-                    EditPropertyAnalogData("Scale", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_SCALE,
+                    EditPropertyAnalogData("Scale", BACNET_PROPERTY_ID.PROP_SCALE,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_OUTPUT, AnalogOutputGrid, col);
                     break;
                 case 6:
-                    EditPropertyAnalogData("COV Increment", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_COV_INCREMENT,
+                    EditPropertyAnalogData("COV Increment", BACNET_PROPERTY_ID.PROP_COV_INCREMENT,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_OUTPUT, AnalogOutputGrid, col);
                     break;
                 case 7:
@@ -1169,7 +1169,7 @@ namespace ConfigSOLMEVIA
                     EditPropertyPresentValue(BACNET_OBJECT_TYPE.OBJECT_ANALOG_VALUE, AnalogValueGrid, col, false);
                     break;
                 case 3:
-                    EditPropertyAnalogData("COV Increment", (BACNET_PROPERTY_ID)BACNET_PROPERTY_ID.PROP_COV_INCREMENT,
+                    EditPropertyAnalogData("COV Increment", BACNET_PROPERTY_ID.PROP_COV_INCREMENT,
                         BACNET_OBJECT_TYPE.OBJECT_ANALOG_VALUE, AnalogValueGrid, col);
                     break;
                 case 4:
