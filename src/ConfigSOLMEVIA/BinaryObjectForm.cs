@@ -90,7 +90,7 @@ namespace ConfigSOLMEVIA
         /// </summary>
         private void BinaryInputRead1608Btn_Click(object sender, EventArgs e)
         {
-            int Property_Type;
+            int PropertyID;
             int Column;
             int i_Start;
             int i_End;
@@ -119,7 +119,7 @@ namespace ConfigSOLMEVIA
                     // Object Name
                     case 0:
                         {
-                            Property_Type = 77;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_OBJECT_NAME;
                             Column = 1;
                             break;
                         }
@@ -127,7 +127,7 @@ namespace ConfigSOLMEVIA
                     // Present Value
                     case 1:
                         {
-                            Property_Type = 85;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                             Column = 2;
                             break;
                         }
@@ -137,7 +137,7 @@ namespace ConfigSOLMEVIA
                     default:
                             continue;
                 }
-                Main.ReadProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_INPUT, Property_Type, BinaryInput1608Grid, Column);
+                Main.ReadProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_INPUT, PropertyID, BinaryInput1608Grid, Column);
             }
         }
 
@@ -210,7 +210,7 @@ namespace ConfigSOLMEVIA
         /// </summary>
         private void BinaryOutputRead1608Btn_Click(object sender, EventArgs e)
         {
-            int Property_Type;
+            int PropertyID;
             int Column;
             int i_Start;
             int i_End;
@@ -235,7 +235,7 @@ namespace ConfigSOLMEVIA
                     // Object Name
                     case 0:
                         {
-                            Property_Type = 77;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_OBJECT_NAME;
                             Column = 1;
                             break;
                         }
@@ -243,7 +243,7 @@ namespace ConfigSOLMEVIA
                     // Present Value
                     case 1:
                         {
-                            Property_Type = 85;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                             Column = 2;
                             break;
                         }
@@ -251,7 +251,7 @@ namespace ConfigSOLMEVIA
                     // Power On Mode
                     case 2:
                         {
-                            Property_Type = 9720;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE;
                             Column = 3;
                             break;
                         }
@@ -259,7 +259,7 @@ namespace ConfigSOLMEVIA
                     // Initialize
                     case 3:
                         {
-                            Property_Type = 9721;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE;
                             Column = 4;
                             break;
                         }
@@ -267,7 +267,7 @@ namespace ConfigSOLMEVIA
                     default:
                             continue;
                 }
-                Main.ReadProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, Property_Type, BinaryOutput1608Grid, Column);
+                Main.ReadProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, PropertyID, BinaryOutput1608Grid, Column);
             }
         }
 
@@ -279,8 +279,8 @@ namespace ConfigSOLMEVIA
         /// </summary>
         private void BinaryOutputWrite1608Btn_Click(object sender, EventArgs e)
         {
-            string Properties = "";
-            int Property_Type = 0;
+            string SetValue = "";
+            int PropertyID = 0;
             int Column = 0;
             if (BOProperty1608Combo.SelectedIndex >= 1)
             {
@@ -292,27 +292,27 @@ namespace ConfigSOLMEVIA
                             // The up-down control limits this to 1 through 16, and the label marks
                             // 1 as the highest priority.
                             int Priority = Convert.ToInt32(BinaryOutputPriority1608UpDn.Value);
-                            Property_Type = 85;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                             Column = 2;
                             if (BinaryOutputNull1608Check.Checked)
                             {
                                 // A null write still sends the chosen priority, so it clears only
                                 // that priority slot; the trailing "0 0" replaces the value fields
                                 // and the Active box is ignored.
-                                Properties = " " + Priority.ToString() + " -1 0 0";
+                                SetValue = " " + Priority.ToString() + " -1 0 0";
                             }
                             else
                             {
-                                string bb;
+                                string ActiveValue;
                                 if (BinaryOutputActive1608Check.Checked)
                                 {
-                                    bb = "1";
+                                    ActiveValue = "1";
                                 }
                                 else
                                 {
-                                    bb = "0";
+                                    ActiveValue = "0";
                                 }
-                                Properties = " " + Priority.ToString() + " -1 9 " + bb;
+                                SetValue = " " + Priority.ToString() + " -1 9 " + ActiveValue;
                             }
 
                             break;
@@ -324,28 +324,28 @@ namespace ConfigSOLMEVIA
                             // Power On Mode and Initialize are written with priority 0, not the
                             // up-down value, which is why the priority control is disabled for
                             // them in BOProperty1608Combo_SelectedIndexChanged.
-                            Property_Type = 9720;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE;
                             Column = 3;
                             // The combo index is sent as the value: "Last State" sends 0 and
                             // "Initialize" sends 1, so reordering the combo items changes what is
                             // written. With no item chosen (index -1) nothing is written.
                             if (PowerOnBO1608Combo.SelectedIndex < 0) return;
-                            Properties = " 0 -1 9 " + PowerOnBO1608Combo.SelectedIndex.ToString();
+                            SetValue = " 0 -1 9 " + PowerOnBO1608Combo.SelectedIndex.ToString();
                             break;
                         }
 
                     // Initialize
                     case 3:
                         {
-                            Property_Type = 9721;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE;
                             Column = 4;
-                            Properties = " 0 -1 9 " + ((InitializeBO1608Check.Checked) ? "1" : "0");
+                            SetValue = " 0 -1 9 " + ((InitializeBO1608Check.Checked) ? "1" : "0");
                             break;
                         }
                 }
                 // Column must match the grid column that ReadProperty fills for the same property,
                 // so that the write result appears where the read value is shown.
-                Main.WriteProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, Property_Type, Properties, BinaryOutput1608Grid, Column);
+                Main.WriteProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, PropertyID, SetValue, BinaryOutput1608Grid, Column);
             }
         }
 
@@ -367,7 +367,7 @@ namespace ConfigSOLMEVIA
         /// </summary>
         private void BinaryValueReadBtn_Click(object sender, EventArgs e)
         {
-            int Property_Type;
+            int PropertyID;
             int Column;
             int i_Start;
             int i_End;
@@ -391,7 +391,7 @@ namespace ConfigSOLMEVIA
                     // Object Name
                     case 0:
                         {
-                            Property_Type = 77;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_OBJECT_NAME;
                             Column = 1;
                             break;
                         }
@@ -399,7 +399,7 @@ namespace ConfigSOLMEVIA
                     // Present Value
                     case 1:
                         {
-                            Property_Type = 85;
+                            PropertyID = (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                             Column = 2;
                             break;
                         }
@@ -407,7 +407,7 @@ namespace ConfigSOLMEVIA
                     default:
                             continue;
                 }
-                Main.ReadProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_VALUE, Property_Type, BinaryValueGrid, Column);
+                Main.ReadProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_VALUE, PropertyID, BinaryValueGrid, Column);
             }
         }
 
@@ -419,27 +419,27 @@ namespace ConfigSOLMEVIA
         {
             if (BVPropertyCombo.SelectedIndex == 1)
             {
-                string Properties;
+                string SetValue;
                 int Priority = Convert.ToInt32(BinaryValuePriorityUpDn.Value);
                 if (BinaryValueNullCheck.Checked)
                 {
                     // Null write at the chosen priority; the Active state is not sent.
-                    Properties = " " + Priority.ToString() + " -1 0 0";
+                    SetValue = " " + Priority.ToString() + " -1 0 0";
                 }
                 else
                 {
-                    string bb;
+                    string ActiveValue;
                     if (BinaryValueActiveCheck.Checked)
                     {
-                        bb = "1";
+                        ActiveValue = "1";
                     }
                     else
                     {
-                        bb = "0";
+                        ActiveValue = "0";
                     }
-                    Properties = " " + Priority.ToString() + " -1 9 " + bb;
+                    SetValue = " " + Priority.ToString() + " -1 9 " + ActiveValue;
                 }
-                Main.WriteProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_VALUE, 85, Properties, BinaryValueGrid, 2);
+                Main.WriteProperty(BACnet.BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_VALUE, (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE, SetValue, BinaryValueGrid, 2);
             }
         }
 

@@ -581,14 +581,13 @@ namespace ConfigSOLMEVIA
 				}
 
 				// Make sure they want to do this
-				string St = "Operation will re-create Device List - continue?";
-				if ( MessageBox.Show( St, "Warning", MessageBoxButtons.OKCancel ) == DialogResult.Cancel )
+				if ( MessageBox.Show( "Operation will re-create Device List - continue?", "Warning", MessageBoxButtons.OKCancel ) == DialogResult.Cancel )
 				{
 					return;
 				}
 
 				// Write the Device ID
-				if ( Main.WriteDeviceProperty( "Device ID", 75, BACnet.BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_OBJECT_ID, -1, "8:" + DeviceIDText.Text ) )
+				if ( Main.WriteDeviceProperty( "Device ID", (int)BACnet.BACnetEnums.BACNET_PROPERTY_ID.PROP_OBJECT_IDENTIFIER, BACnet.BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_OBJECT_ID, -1, "8:" + DeviceIDText.Text ) )
 				{
 					// The device list is rebuilt only after a successful write, because the device
 					// now answers under its new ID.
@@ -687,7 +686,6 @@ namespace ConfigSOLMEVIA
 		{
 
 			// Read the Network Port Object (or it's predecessor) name
-			BACnet.Property TempP;
 			string St;
 			// Only these DeviceSelect values are read through the Network Port object; other
 			// devices get only the explanatory text.
@@ -791,10 +789,9 @@ namespace ConfigSOLMEVIA
 		{
 
 			// Write the property
-			string TempStr = MACAddressText.Text;
 			// The text is sent unchecked; any range check is left to WriteDeviceProperty or the
 			// device.
-			if ( Main.WriteDeviceProperty( "MAC Address", 9700, BACnet.BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_UNSIGNED, -1, TempStr ) )
+			if ( Main.WriteDeviceProperty( "MAC Address", 9700, BACnet.BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_UNSIGNED, -1, MACAddressText.Text ) )
 			{
 				MessageBox.Show( "Device must be reset for new MAC Address to be used" );
 			}
@@ -805,8 +802,7 @@ namespace ConfigSOLMEVIA
 		{
 
 			// Write the property
-			string TempStr = MaxMasterText.Text;
-			if ( Main.WriteDeviceProperty( "Max Master", 64, BACnet.BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_UNSIGNED, -1, TempStr ) )
+			if ( Main.WriteDeviceProperty( "Max Master", 64, BACnet.BACnetEnums.BACNET_APPLICATION_TAG_PROPERTY.VALUE_UNSIGNED, -1, MaxMasterText.Text ) )
 			{
 
 				// Read it back to confirm; a failed or non-numeric read shows as "???"

@@ -19,8 +19,8 @@ namespace ConfigSOLMEVIA
 
         private void BinaryInputReadEM88Btn_Click(object sender, EventArgs e)
         {
-            int pvalue;
-            int propval = 0;
+            int column;
+            int propid = 0;
             int readnum;
             int endindex;
             if (BinaryInputAllEM88Check.Checked)
@@ -39,20 +39,20 @@ namespace ConfigSOLMEVIA
             {
                 switch (readnum)
                 {
-                    // pvalue is the grid column that receives the result, one past the combo
+                    // column is the grid column that receives the result, one past the combo
                     // index, since column 0 holds the object.
-                    case 0: pvalue = 1;
-                        propval = 77;
+                    case 0: column = 1;
+                        propid = (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_OBJECT_NAME;
                         break;                        
-                    case 1: pvalue = 2;
-                        propval = 85;
+                    case 1: column = 2;
+                        propid = (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                         break;                        
                     // continue skips the read for an index with no mapping, so an added combo item
                     // must also get a case here.
                     default: continue;
                 }// switch
 
-                Main.ReadProperty(BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_INPUT, propval, BinaryInputEM88Grid, pvalue);            
+                Main.ReadProperty(BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_INPUT, propid, BinaryInputEM88Grid, column);            
             }//for           
 
             return;
@@ -114,8 +114,8 @@ namespace ConfigSOLMEVIA
 
         private void BinaryOutputReadEM88Btn_Click(object sender, EventArgs e)
         {
-           int pvalue;
-           int propval=0;
+           int column;
+           int propid=0;
            int readnum;
            int endindex;
            if(BinaryOutputAllEM88Check.Checked)
@@ -132,25 +132,25 @@ namespace ConfigSOLMEVIA
            {
                     switch (readnum)
                     {
-                        case 0: pvalue = 1;
-                            propval = 77;
+                        case 0: column = 1;
+                            propid = (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_OBJECT_NAME;
                             break;                        
-                        case 1: pvalue = 2;
-                            propval = 85;
+                        case 1: column = 2;
+                            propid = (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                             break;                        
-                        case 2: pvalue = 3;
+                        case 2: column = 3;
                             // These property numbers must match the ones written in
                             // BinaryOutputWriteEM88Btn_Click, or a read will not refresh the value
                             // just written.
-                            propval = 9720;                           
+                            propid = (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE;                           
                             break;                        
-                        case 3: pvalue = 4;
-                            propval = 9721;
+                        case 3: column = 4;
+                            propid = (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE;
                             break;                        
                         default: continue;
                     }// switch
                 
-                    Main.ReadProperty(BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, propval, BinaryOutputEM88Grid, pvalue);                         
+                    Main.ReadProperty(BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, propid, BinaryOutputEM88Grid, column);                         
            }//for           
 
            return;
@@ -159,9 +159,9 @@ namespace ConfigSOLMEVIA
 
         private void BinaryOutputWriteEM88Btn_Click(object sender, EventArgs e)
         {            
-            string n;
-            int propval = 0;
-            int pvalue = 0;
+            string setvalue;
+            int propid = 0;
+            int column = 0;
             int priority=0;
             // Guards against a write with no property selected or with the name selected.
             if (BOPropertyEM88Combo.SelectedIndex < 1)
@@ -173,44 +173,44 @@ namespace ConfigSOLMEVIA
                 case 1:
                                // The up-down limits the priority to 1 through 16.
                                priority = (int)BinaryOutputPriorityEM88UpDn.Value ;
-                            pvalue = 2;
+                            column = 2;
                             if (BinaryOutputNullEM88Check.Checked)
                             {
                                 // Clearing a priority sends " <priority> -1 0 0", e.g. " 5 -1 0 0"
                                 // releases level 5; the Active box is ignored here.
-                                n = " " + priority.ToString() + " -1 0 0";
+                                setvalue = " " + priority.ToString() + " -1 0 0";
                             }
                             else
                             {
-                                string s;
+                                string active;
                                 if (BinaryOutputActiveEM88Check.Checked)
-                                { s = "1"; }
+                                { active = "1"; }
                                 else
-                                { s = "0"; }
+                                { active = "0"; }
                                 // Write string is " <priority> -1 9 <0|1>", e.g. priority 8 and
                                 // Active gives " 8 -1 9 1". The lone digit is 1 when Active is
                                 // checked, else 0.
-                                n = " " + priority.ToString() + " -1 9 " + s; 
+                                setvalue = " " + priority.ToString() + " -1 9 " + active; 
                             }
-                            propval = 85;
+                            propid = (int)BACnetEnums.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                             break;
                 // Power-on and initialize writes always carry priority 0; the power-on digit is
                 // the combo index, so "Last State" is 0 and "Initialize" is 1. With no selection
                 // (index -1) nothing is written.
                 case 2:     if (PowerOnBOEM88Combo.SelectedIndex < 0) return;
-                            n = " 0 -1 9 " + PowerOnBOEM88Combo.SelectedIndex.ToString();
-                            propval = 9720;
-                            pvalue = 3;                            
+                            setvalue = " 0 -1 9 " + PowerOnBOEM88Combo.SelectedIndex.ToString();
+                            propid = (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_POWER_ON_VALUE;
+                            column = 3;                            
                             break;
-                case 3:     n = " 0 -1 9 " + (InitializeBOEM88Check.Checked ? "1" : "0");
-                            propval = 9721;
-                            pvalue = 4;                            
+                case 3:     setvalue = " 0 -1 9 " + (InitializeBOEM88Check.Checked ? "1" : "0");
+                            propid = (int)BACnetEnums.BACNET_PROPERTY_ID.BAC_BV_INIT_VALUE;
+                            column = 4;                            
                             break;
                 default:    return;
             }// switch
 
             // The result lands in the same grid column that the read for this property uses.
-            Main.WriteProperty(BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, propval, n, BinaryOutputEM88Grid, pvalue);
+            Main.WriteProperty(BACnetEnums.BACNET_OBJECT_TYPE.OBJECT_BINARY_OUTPUT, propid, setvalue, BinaryOutputEM88Grid, column);
             return;
         }
 
