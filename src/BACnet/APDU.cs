@@ -146,6 +146,55 @@ namespace BACnet
             return pos;
         }
 
+        /// <summary>
+        /// The service choice and fields of a ReadProperty (0x0c) or, when multi is set,
+        /// ReadPropertyMultiple (0x0e) request. A single read uses only properties[0].
+        /// </summary>
+        public static uint SetReadPropertyRequest(ref byte[] buf, uint pos, BACnetEnums.BACNET_OBJECT_TYPE objtype, uint instance, List<Property> properties, int arrayidx, bool multi)
+        {
+            buf[pos++] = multi ? (byte)0x0e : (byte)0x0c;
+            pos = SetContextTag(ref buf, pos, objtype, instance);
+
+            if (multi)
+            {
+                buf[pos++] = 0x1e;             // properties opening tag
+                foreach (Property p in properties)
+                {
+                    pos = SetPropertyID(ref buf, pos, p.ObjectProperty, true);
+                    // In multiple mode the array index is [1] of each property reference.
+                    if (arrayidx >= 0)
+                        pos = SetUnsigned(buf, pos, 1, true, (uint)arrayidx);
+                }
+                buf[pos++] = 0x1f;             // closing tag
+            }
+            else
+                pos = SetPropertyID(ref buf, pos, properties[0].ObjectProperty, false);
+
+            if (!multi && (arrayidx >= 0))
+                pos = SetArrayIdx(ref buf, pos, arrayidx);
+            return pos;
+        }
+
+        /// <summary>
+        /// The service choice (0x0f) and fields of a WriteProperty request, in encoding order:
+        /// object, property, optional array index, value, optional priority. A priority of 0 or
+        /// less is omitted.
+        /// </summary>
+        public static uint SetWritePropertyRequest(ref byte[] buf, uint pos, BACnetEnums.BACNET_OBJECT_TYPE objtype, uint instance, BACnetEnums.BACNET_PROPERTY_ID objprop, Property property, int priority, int arrayidx)
+        {
+            buf[pos++] = 0x0f;
+            pos = SetContextTag(ref buf, pos, objtype, instance);
+
+            pos = SetPropertyID(ref buf, pos, objprop, false);
+            if (arrayidx >= 0)
+                pos = SetArrayIdx(ref buf, pos, arrayidx);
+
+            pos = SetProperty(ref buf, pos, property);
+            if (priority > 0)
+                pos = SetPriority(ref buf, pos, priority);
+            return pos;
+        }
+
         private static uint SetBytes(byte[] buf, uint pos, byte[] bytes, bool reverse)
         {
             for (int i = 0; i < bytes.Length; i++)

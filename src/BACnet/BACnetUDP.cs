@@ -527,9 +527,8 @@ namespace BACnet
         }
 
         /// <summary>
-        /// Service choice 0x0e is ReadPropertyMultiple and 0x0c is ReadProperty. A single read uses
-        /// only properties[0], and the 50-byte buffer limits how many properties a multiple read
-        /// can request.
+        /// Sends a ReadProperty, or a ReadPropertyMultiple when multi is set; the 50-byte buffer
+        /// limits how many properties a multiple read can request.
         /// </summary>
         public bool SendReadProperty(int deviceidx, BACnetEnums.BACNET_OBJECT_TYPE objtype, uint instance, List<Property> properties, int arrayidx, bool multi)
         {
@@ -549,26 +548,7 @@ namespace BACnet
             byte[] recvbyte = new byte[512];
 
             uint pos = CreateRequest(deviceidx, ref sendbyte);
-            sendbyte[pos++] = multi ? (byte)0x0e : (byte)0x0c;             // BACnet-Confirmed_Service_Request
-            pos = APDU.SetContextTag(ref sendbyte, pos, objtype, instance);
-
-            if (multi)
-            {
-                sendbyte[pos++] = 0x1e;             // properties opening tag
-                foreach (Property p in properties)
-                {
-                    pos = APDU.SetPropertyID(ref sendbyte, pos, p.ObjectProperty, true);
-                    // In multiple mode the array index is [1] of each property reference.
-                    if (arrayidx >= 0)
-                        pos = APDU.SetUnsigned(sendbyte, pos, 1, true, (uint)arrayidx);
-                }
-                sendbyte[pos++] = 0x1f;             // closing tag
-            }
-            else
-                pos = APDU.SetPropertyID(ref sendbyte, pos, properties[0].ObjectProperty, false);
-
-            if (!multi && (arrayidx >= 0))
-                pos = APDU.SetArrayIdx(ref sendbyte, pos, arrayidx);
+            pos = APDU.SetReadPropertyRequest(ref sendbyte, pos, objtype, instance, properties, arrayidx, multi);
 
             sendbyte[3] = (byte)pos;
             int respos = SendRequest(ref sendbyte, ref recvbyte, endpoint, 3, 400);
@@ -586,8 +566,7 @@ namespace BACnet
         }
 
         /// <summary>
-        /// Service choice 0x0f is WriteProperty. Fields go in encoding order: object, property,
-        /// optional array index, value, optional priority. A priority of 0 or less is omitted.
+        /// Sends a WriteProperty request; any matching ACK counts as success.
         /// </summary>
         public bool SendWriteProperty(int deviceidx, BACnetEnums.BACNET_OBJECT_TYPE objtype, uint instance, BACnetEnums.BACNET_PROPERTY_ID objprop, Property property, int priority, int arrayidx)
         {
@@ -605,16 +584,7 @@ namespace BACnet
             byte[] recvbyte = new byte[512];
 
             uint pos = CreateRequest(deviceidx, ref sendbyte);
-            sendbyte[pos++] = 0x0f;             // BACnet-Confirmed_Service_Request
-            pos = APDU.SetContextTag(ref sendbyte, pos, objtype, instance);
-
-            pos = APDU.SetPropertyID(ref sendbyte, pos, objprop, false);
-            if (arrayidx >= 0)
-                pos = APDU.SetArrayIdx(ref sendbyte, pos, arrayidx);
-
-            pos = APDU.SetProperty(ref sendbyte, pos, property);
-            if (priority > 0)
-                pos = APDU.SetPriority(ref sendbyte, pos, priority);
+            pos = APDU.SetWritePropertyRequest(ref sendbyte, pos, objtype, instance, objprop, property, priority, arrayidx);
 
             sendbyte[3] = (byte)pos;
             int respos = SendRequest(ref sendbyte, ref recvbyte, endpoint, 5, 1000);

@@ -48,13 +48,13 @@ namespace BACnet
                 return -1;
             byte ctrl = buf[offset + 1];
             int pos = offset + 2;
-            if ((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.DestinationSpecified) != 0)             // destination
+            if ((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.DestinationSpecified) != 0)
             {
                 if (pos + 3 > buf.Length)
                     return -1;
                 pos += 3 + buf[pos + 2];
             }
-            if ((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.SourceSpecified) != 0)             // source
+            if ((ctrl & (int)BACnetEnums.BACNET_NPDU_CONTROL.SourceSpecified) != 0)
             {
                 if (pos + 3 > buf.Length)
                     return -1;

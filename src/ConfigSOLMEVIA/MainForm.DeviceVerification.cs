@@ -643,9 +643,8 @@ namespace ConfigSOLMEVIA
             string s;
 
             // These are the loop limits for binary outputs, binary values, analog values and
-            // network variables. They stay 0 for models not listed below, so those
-            // models skip the loops and only receive the fixed analog-input and analog-output
-            // writes.
+            // network variables. They stay 0 for models not listed below, so those models skip
+            // the loops and only receive the fixed analog-input and analog-output writes.
             int boLimit = 0;
             int bvLimit = 0;
             int avLimit = 0;

@@ -908,8 +908,7 @@ namespace BACnet.Datalink.MSTP
         }
 
         /// <summary>
-        /// Service choice 0x0e is ReadPropertyMultiple and 0x0c is ReadProperty. A single read uses
-        /// only properties[0].
+        /// Sends a ReadProperty, or a ReadPropertyMultiple when multi is set.
         /// </summary>
         public bool SendReadProperty(int deviceidx, BACnetEnums.BACNET_OBJECT_TYPE objtype, uint instance, List<Property> properties, int arrayidx, bool multi)
         {
@@ -922,26 +921,7 @@ namespace BACnet.Datalink.MSTP
             byte[] recvbyte = null;
 
             uint pos = CreateRequest(deviceidx, ref sendbyte);
-            sendbyte[pos++] = multi ? (byte)0x0e : (byte)0x0c;
-            pos = APDU.SetContextTag(ref sendbyte, pos, objtype, instance);
-
-            if (multi)
-            {
-                sendbyte[pos++] = 0x1e;             // properties opening tag
-                foreach (Property p in properties)
-                {
-                    pos = APDU.SetPropertyID(ref sendbyte, pos, p.ObjectProperty, true);
-                    // In multiple mode the array index is [1] of each property reference.
-                    if (arrayidx >= 0)
-                        pos = APDU.SetUnsigned(sendbyte, pos, 1, true, (uint)arrayidx);
-                }
-                sendbyte[pos++] = 0x1f;             // closing tag
-            }
-            else
-                pos = APDU.SetPropertyID(ref sendbyte, pos, properties[0].ObjectProperty, false);
-
-            if (!multi && (arrayidx >= 0))
-                pos = APDU.SetArrayIdx(ref sendbyte, pos, arrayidx);
+            pos = APDU.SetReadPropertyRequest(ref sendbyte, pos, objtype, instance, properties, arrayidx, multi);
 
             int respos = SendRequest(deviceidx, sendbyte, pos, ref recvbyte, 3);
             if ((respos > 0) && (recvbyte[respos] == 0x30))                 // BACnet-ComplexACK-PDU
@@ -953,8 +933,7 @@ namespace BACnet.Datalink.MSTP
         }
 
         /// <summary>
-        /// Service choice 0x0f is WriteProperty: object, property, optional array index, value,
-        /// optional priority (omitted when 0 or less).
+        /// Sends a WriteProperty request; any matching ACK counts as success.
         /// </summary>
         public bool SendWriteProperty(int deviceidx, BACnetEnums.BACNET_OBJECT_TYPE objtype, uint instance, BACnetEnums.BACNET_PROPERTY_ID objprop, Property property, int priority, int arrayidx)
         {
@@ -967,14 +946,7 @@ namespace BACnet.Datalink.MSTP
             byte[] recvbyte = null;
 
             uint pos = CreateRequest(deviceidx, ref sendbyte);
-            sendbyte[pos++] = 0x0f;             // WriteProperty
-            pos = APDU.SetContextTag(ref sendbyte, pos, objtype, instance);
-            pos = APDU.SetPropertyID(ref sendbyte, pos, objprop, false);
-            if (arrayidx >= 0)
-                pos = APDU.SetArrayIdx(ref sendbyte, pos, arrayidx);
-            pos = APDU.SetProperty(ref sendbyte, pos, property);
-            if (priority > 0)
-                pos = APDU.SetPriority(ref sendbyte, pos, priority);
+            pos = APDU.SetWritePropertyRequest(ref sendbyte, pos, objtype, instance, objprop, property, priority, arrayidx);
 
             return SendRequest(deviceidx, sendbyte, pos, ref recvbyte, 5) > 0;
         }
